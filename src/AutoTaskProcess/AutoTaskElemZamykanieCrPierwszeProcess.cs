@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using dorbenor.timetracking.AutoTaskProcess;
+using dorbenor.timetracking.Core;
+using dorbenor.timetracking.copyright.Model;
+using dorbenor.timetracking.Enums;
+using dorbenor.timetracking.Helper;
+using Soneta.Business;
+using Soneta.Business.Db;
+using Soneta.Types;
+
+namespace dorbenor.timetracking.copyright.AutoTaskProcess
+{
+    /// <summary>
+    /// Terminates the workflow and the registration of a draft in the first stage, then notifies
+    /// the employee.
+    /// </summary>
+    public class AutoTaskElemZamykanieCrPierwszeProcess<T> : AutoTaskElemProcessBase<T>
+        where T : RejestracjaPracyTworczej
+    {
+        public AutoTaskElemZamykanieCrPierwszeProcess(AutoTaskLog autoTaskLog, T pracownik, YearMonth miesiac, Session session) : base(autoTaskLog, pracownik, miesiac, session)
+        {
+        }
+
+        public override bool Process()
+        {
+            try
+            {
+                //Zakończenie procesu Workflow
+                WorkflowHelper.CloseWfWorkflow(ProcessObject.WFWorkflow, TaskProgress.Finished);
+
+                var proc = (RejestracjaPracyTworczej) ProcessObject;
+                var conf = TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr;
+                // The action used depends on the configured request type; for a type that is not
+                // listed the record is not terminated but is still counted and logged as closed.
+                switch (conf)
+                {
+                    // For Pliki the record must be RejestracjaPracyTworczejPliki; otherwise the
+                    // cast throws and the record is counted as an error.
+                    case TypWnioskuCr.Pliki: ((RejestracjaPracyTworczejPliki) proc).AkcjaTerminuj(); break;
+                    case TypWnioskuCr.Podstawowy:
+                    case TypWnioskuCr.Rozszerzony: proc.AkcjaTerminuj(); break;
+                }
+
+                AddLog($"Zamknięto automatycznie proces CopyRight: {ProcessObject.Numer}, Pracownik: {ProcessObject.Pracownik}");
+                AutoTaskLog.IloscPoprawnych++;
+            }
+            catch (Exception e)
+            {
+                AddLog($"Nie można zamknąć automatycznie procesu CopyRight: {ProcessObject.Numer}, Pracownik: {ProcessObject.Pracownik}. Wystąpiły błędy: {e}.");
+                AutoTaskLog.IloscBledow++;
+                return false;
+            }
+
+            // Only notifications for the employee are sent, and only after a successful
+            // termination.
+            foreach (var powiadomienie in AutoTaskLog.AutoTask.PowiadomienieAutoTask.Where(x => x.Operator == AutoTaskOperator.Pracownik))
+            {
+                powiadomienie.SendAdminEmail(ProcessObject, ProcessObject.Pracownik.EMAIL);
+                AddLog($"Wysłano maila do procesu CopyRight: {ProcessObject.Numer}, Pracownik: {ProcessObject.Pracownik}");
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Casts the record to the class that matches the configured type; an unknown type gives
+        /// null, and a record of a different class throws an InvalidCastException.
+        /// </summary>
+        public IRow GetTypeCr(RejestracjaPracyTworczej ProcessObject)
+        {
+            switch (TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr)
+            {
+                case TypWnioskuCr.Podstawowy: return (RejestracjaPracyTworczejPodstawowa)ProcessObject;
+                case TypWnioskuCr.Rozszerzony: return (RejestracjaPracyTworczejRozszerzona)ProcessObject;
+                case TypWnioskuCr.Pliki: return (RejestracjaPracyTworczejPliki)ProcessObject;
+                default: return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace dorbenor.timetracking.copyright.Model
+{
+    /// <summary>
+    /// Obiekt przestrzeni nazw TimeTrackingCopyRightModule
+    /// </summary>
+    public class TimeTracCrConf : TimeTrackingCopyRightModule.TimeTrackingCrConfigTable
+    {
+
+    }
+}

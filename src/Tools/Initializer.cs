@@ -1,0 +1,172 @@
+using dorbenor.timetracking.Core;
+using Soneta.Business;
+using Soneta.Business.App;
+
+namespace dorbenor.timetracking.copyright.Tools
+{
+    public class Initializer
+    {
+        internal class Initializer17 : IDatabaseInitializer
+        {
+            void IDatabaseInitializer.Initialize(Login login, int version)
+            {
+                // Runs only for database versions up to 17; later versions skip the seeding
+                // entirely.
+                if (version > 17)
+                    return;
+                using (Session session = login.CreateSession())
+                {
+                    // All jobs are created inside one logged-out transaction, and the session is
+                    // saved once after it closes.
+                    using (ITransaction ts = session.Logout(true))
+                    {
+
+                        TimeTrackingCoreModule ct = TimeTrackingCoreModule.GetInstance(session);
+                        // The symbol lookup is the existence check, so renaming a symbol here
+                        // would create a second job beside the old one.
+                        if (ct.AutoTasks.WgSymbol["GCR"] is null)
+                        {
+                            AutoTask ncr1 = new AutoTask();
+                            ct.AutoTasks.AddRow(ncr1);
+
+                            ncr1.Symbol = "GCR";
+                            ncr1.Nazwa = "Automatyczny generowanie rejestracji pracy twórczej";
+                            // Number pattern built from the definition symbol, a four-digit year
+                            // and a two-digit month, so numbering restarts under a new prefix each
+                            // month.
+                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            ncr1.Numeracja.PodczasZapisu = true;
+                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightGen;
+                            ncr1.AdresEmailAdministrator = "administrator@company.example";
+                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            // Objects are processed in batches of 100 per job run.
+                            ncr1.PodzialPaczki = 100;
+                            // The job row is committed before its notification is built, because
+                            // the notification is constructed from this job.
+                            ts.Commit();
+
+                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
+                            ct.AutoTaskPowiadom.AddRow(ncr1p);
+                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
+                            // The summary notification is sent on the first day of each month at
+                            // the configured hour.
+                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            ncr1p.Temat = "Automatyczny generowanie rejestracji pracy twórczej";
+                            // The placeholders in braces are filled from the job log of each run:
+                            // date, time, status and the processed, correct and error counts.
+                            ncr1p.Tresc =
+                                @"<P>Informacja o zadaniu automatycznym - Automatyczny generowanie rejestracji pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
+                            // A second commit is needed to store the notification row added after
+                            // the first commit.
+                            ts.Commit();
+                        }
+
+                        // The remaining blocks repeat the same pattern for the first notification,
+                        // first closing, second notification and second closing jobs; only symbol,
+                        // name, type and subject differ.
+                        if (ct.AutoTasks.WgSymbol["NCR1"] is null)
+                        {
+                            AutoTask ncr1 = new AutoTask();
+                            ct.AutoTasks.AddRow(ncr1);
+
+                            ncr1.Symbol = "NCR1";
+                            ncr1.Nazwa = "Automatyczna pierwsza notyfikacja pracy twórczej";
+                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            ncr1.Numeracja.PodczasZapisu = true;
+                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightNotif1;
+                            ncr1.AdresEmailAdministrator = "administrator@company.example";
+                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            ncr1.PodzialPaczki = 100;
+                            ts.Commit();
+
+                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
+                            ct.AutoTaskPowiadom.AddRow(ncr1p);
+                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
+                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            ncr1p.Temat = "Automatyczna pierwsza notyfikacja procesów pracy twórczej";
+                            ncr1p.Tresc =
+                                @"<P>Informacja o zadaniu automatycznym - Automatyczna pierwsza notyfikacja pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
+                            ts.Commit();
+                        }
+
+                        if (ct.AutoTasks.WgSymbol["ZCR1"] is null)
+                        {
+                            AutoTask ncr1 = new AutoTask();
+                            ct.AutoTasks.AddRow(ncr1);
+
+                            ncr1.Symbol = "ZCR1";
+                            ncr1.Nazwa = "Automatyczne pierwsze zamykanie procesów pracy twórczej";
+                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            ncr1.Numeracja.PodczasZapisu = true;
+                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightClos1;
+                            ncr1.AdresEmailAdministrator = "administrator@company.example";
+                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            ncr1.PodzialPaczki = 100;
+                            ts.Commit();
+
+                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
+                            ct.AutoTaskPowiadom.AddRow(ncr1p);
+                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
+                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            ncr1p.Temat = "Automatyczne pierwsze zamykanie procesów pracy twórczej";
+                            ncr1p.Tresc =
+                                @"<P>Informacja o zadaniu automatycznym - Automatyczne pierwsze zamykanie procesów pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
+                            ts.Commit();
+                        }
+
+                        if (ct.AutoTasks.WgSymbol["NCR2"] is null)
+                        {
+                            AutoTask ncr1 = new AutoTask();
+                            ct.AutoTasks.AddRow(ncr1);
+
+                            ncr1.Symbol = "NCR2";
+                            ncr1.Nazwa = "Automatyczne druga notyfikacja procesów pracy twórczej";
+                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            ncr1.Numeracja.PodczasZapisu = true;
+                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightNotif2;
+                            ncr1.AdresEmailAdministrator = "administrator@company.example";
+                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            ncr1.PodzialPaczki = 100;
+                            ts.Commit();
+
+                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
+                            ct.AutoTaskPowiadom.AddRow(ncr1p);
+                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
+                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            ncr1p.Temat = "Automatyczne druga notyfikacja procesów pracy twórczej";
+                            ncr1p.Tresc =
+                                @"<P>Informacja o zadaniu automatycznym - Automatyczne druga notyfikacja procesów pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
+                            ts.Commit();
+                        }
+
+                        if (ct.AutoTasks.WgSymbol["ZCR2"] is null)
+                        {
+                            AutoTask ncr1 = new AutoTask();
+                            ct.AutoTasks.AddRow(ncr1);
+
+                            ncr1.Symbol = "ZCR2";
+                            ncr1.Nazwa = "Automatyczne drugie zamykanie procesów pracy twórczej";
+                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            ncr1.Numeracja.PodczasZapisu = true;
+                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightClos2;
+                            ncr1.AdresEmailAdministrator = "administrator@company.example";
+                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            ncr1.PodzialPaczki = 100;
+                            ts.Commit();
+
+                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
+                            ct.AutoTaskPowiadom.AddRow(ncr1p);
+                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
+                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            ncr1p.Temat = "Automatyczne drugie zamykanie procesów pracy twórczej";
+                            ncr1p.Tresc =
+                                @"<P>Informacja o zadaniu automatycznym - Automatyczne drugie zamykanie procesów pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
+                            ts.Commit();
+                        }
+                    }
+                    session.Save();
+                }
+            }
+        }
+    }
+}
