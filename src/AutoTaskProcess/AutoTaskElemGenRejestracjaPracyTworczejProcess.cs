@@ -45,8 +45,8 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
                     }
 
                     break;
-                case Enums.TypWnioskuCr.Rozszeszony:
-                case Enums.TypWnioskuCr.Ryczalt:
+                case Enums.TypWnioskuCr.Rozszerzony:
+                case Enums.TypWnioskuCr.Pliki:
                     if (IsCechaCopyRight() == false)
                     {
                         AddLog(

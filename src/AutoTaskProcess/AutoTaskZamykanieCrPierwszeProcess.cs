@@ -34,7 +34,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
         protected override void GetProcessObjectList()
         {
             ProcessObjectList = new List<IRow>();
-            var warunek = new FieldCondition.Equal("StatusWniosku", StatusWniosku.Edycja);
+            RowCondition warunek = new FieldCondition.Equal("StatusWniosku", StatusWniosku.Edycja);
 
             warunek &= new FieldCondition.Equal("Okres.Year", Miesiac.Year);
             warunek &= new FieldCondition.Equal("Okres.Month", Miesiac.Month);

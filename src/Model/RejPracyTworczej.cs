@@ -1,3 +1,4 @@
+global using RejestracjaPracyTworczejView = Soneta.Business.View;
 using Soneta.Business;
 using System.ComponentModel;
 

@@ -4,7 +4,6 @@ using System.Text;
 using Soneta.Core;
 using Soneta.Business.UI;
 using Soneta.Business;
-using Soneta.Enums;
 using Soneta.Kadry;
 using Soneta.Kalend;
 using Soneta.Types;
@@ -15,7 +14,6 @@ using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Model;
 using System.IO;
-using Soneta.Kadry.Schematy;
 using dorbenor.timetracking.Enums;
 
 namespace dorbenor.timetracking.copyright.Model

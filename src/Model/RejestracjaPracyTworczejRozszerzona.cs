@@ -7,7 +7,6 @@ using Soneta.Business;
 using Soneta.Business.UI;
 using Soneta.Core;
 using Soneta.Kadry;
-using Soneta.KadryPlace;
 using Soneta.Types;
 using Soneta.Workflow;
 using System.Globalization;
@@ -92,6 +91,13 @@ public class RejestracjaPracyTworczejRozszerzona : RejestracjaPracyTworczej, IWn
   }
 
   public string AkceptującyName => WniosekBaseExtensions.AkceptującyName(this);
+
+  /// <summary>
+  /// The second manager of a double acceptance: the manager of the request's manager in the
+  /// configured structure.
+  /// </summary>
+  public Pracownik KierownikPodwojnaAkceptacja =>
+    Helper.KierownikHelper.GetKierownik(Kierownik, Session.TimeTrackingCoreConfig().StrukturaCr);
 
 
   public UIElement GetOgolneForm()

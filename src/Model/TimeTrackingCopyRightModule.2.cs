@@ -44,7 +44,7 @@ public abstract partial class RejestracjaPracyTworczejRow : GuidedRow, IRowInvok
 
 
 	/// <summary>
-	/// The length limit applies after trimming. Null is trimmed only when it is not null.
+	/// The length limit applies after trimming. Null is neither trimmed nor measured, as for Symbol.
 	/// </summary>
 	[MaxLength(KatalogCrLength)]
 	public string KatalogCr
@@ -65,7 +65,7 @@ public abstract partial class RejestracjaPracyTworczejRow : GuidedRow, IRowInvok
 			// KatalogCrLength. For example, a value at the limit followed by three spaces is
 			// accepted and stored without the spaces.
 			if (value != null) value = value.TrimEnd();
-			if (value.Length > KatalogCrLength)
+			if (value != null && value.Length > KatalogCrLength)
 				throw new ValueToLongException(this, "KatalogCr", KatalogCrLength);
 			GetEdit(record == null);
 			record.KatalogCr = value;

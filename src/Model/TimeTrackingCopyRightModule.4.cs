@@ -1,18 +1,13 @@
 using System.CodeDom.Compiler;
 using System.ComponentModel;
-using dorbenor.timetracking.copyright.RejPracyTworczej;
 using Soneta.Business;
 using Soneta.Types;
 
 namespace dorbenor.timetracking.copyright.Model
 {
-	[GeneratedCode("Soneta.CodeGenerators", "4")]
 	public partial class TimeTrackingCopyRightModule : Module
 	{
 
-		[
-		Caption("Pozycja pracy twórczej")
-		]
 		public abstract partial class PozycjaPracyTworczejRow : Row
 		{
 

@@ -2,7 +2,6 @@ using dorbenor.timetracking.copyright;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;
-using Soneta.KadryPlace;
 using Soneta.Tools;
 using Soneta.Workflow;
 using System;
@@ -13,104 +12,79 @@ using dorbenor.timetracking.copyright.Model;
 
 namespace dorbenor.timetracking.copyright.Model {
 	public partial class TimeTrackingCopyRightModule : Module {
-		public static class PozycjaPracyTworczejSchema {
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien24BeforeEdit;
+		public static partial class PozycjaPracyTworczejSchema {
 			public static void AddDzien24BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien24BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien24BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien24AfterEdit;
 			public static void AddDzien24AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien24AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien24AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien25BeforeEdit;
 			public static void AddDzien25BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien25BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien25BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien25AfterEdit;
 			public static void AddDzien25AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien25AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien25AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien26BeforeEdit;
 			public static void AddDzien26BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien26BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien26BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien26AfterEdit;
 			public static void AddDzien26AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien26AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien26AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien27BeforeEdit;
 			public static void AddDzien27BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien27BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien27BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien27AfterEdit;
 			public static void AddDzien27AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien27AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien27AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien28BeforeEdit;
 			public static void AddDzien28BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien28BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien28BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien28AfterEdit;
 			public static void AddDzien28AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien28AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien28AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien29BeforeEdit;
 			public static void AddDzien29BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien29BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien29BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien29AfterEdit;
 			public static void AddDzien29AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien29AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien29AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien30BeforeEdit;
 			public static void AddDzien30BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien30BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien30BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien30AfterEdit;
 			public static void AddDzien30AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien30AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien30AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow,int> Dzien31BeforeEdit;
 			public static void AddDzien31BeforeEdit(RowDelegate<PozycjaPracyTworczejRow,int> value) {
 				Dzien31BeforeEdit = (RowDelegate<PozycjaPracyTworczejRow,int>)Delegate.Combine(Dzien31BeforeEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> Dzien31AfterEdit;
 			public static void AddDzien31AfterEdit(RowDelegate<PozycjaPracyTworczejRow> value) {
 				Dzien31AfterEdit = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(Dzien31AfterEdit,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> OnLoaded;
 			public static void AddOnLoaded(RowDelegate<PozycjaPracyTworczejRow> value) {
 				OnLoaded = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnLoaded,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> OnAdded;
 			public static void AddOnAdded(RowDelegate<PozycjaPracyTworczejRow> value) {
 				OnAdded = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnAdded,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> OnEditing;
 			public static void AddOnEditing(RowDelegate<PozycjaPracyTworczejRow> value) {
 				OnEditing = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnEditing,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> OnDeleting;
 			public static void AddOnDeleting(RowDelegate<PozycjaPracyTworczejRow> value) {
 				OnDeleting = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnDeleting,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> OnDeleted;
 			public static void AddOnDeleted(RowDelegate<PozycjaPracyTworczejRow> value) {
 				OnDeleted = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnDeleted,value);
 			}
-			internal static RowDelegate<PozycjaPracyTworczejRow> OnRepacked;
 			public static void AddOnRepacked(RowDelegate<PozycjaPracyTworczejRow> value) {
 				OnRepacked = (RowDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnRepacked,value);
 			}
-			internal static RowAccessRightsDelegate<PozycjaPracyTworczejRow> OnCalcObjectRight;
 			public static void AddOnCalcObjectRight(RowAccessRightsDelegate<PozycjaPracyTworczejRow> value) {
 				OnCalcObjectRight = (RowAccessRightsDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnCalcObjectRight,value);
 			}
-			internal static RowAccessRightsDelegate<PozycjaPracyTworczejRow> OnCalcParentsObjectRight;
 			public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<PozycjaPracyTworczejRow> value) {
 				OnCalcParentsObjectRight = (RowAccessRightsDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnCalcParentsObjectRight,value);
 			}
-			internal static RowReadOnlyDelegate<PozycjaPracyTworczejRow> OnCalcReadOnly;
 			public static void AddOnCalcReadOnly(RowReadOnlyDelegate<PozycjaPracyTworczejRow> value) {
 				OnCalcReadOnly = (RowReadOnlyDelegate<PozycjaPracyTworczejRow>)Delegate.Combine(OnCalcReadOnly,value);
 			}

@@ -6,7 +6,6 @@ namespace dorbenor.timetracking.copyright.Model {
     using Soneta.Business;
     using Soneta.Business.Db;
     using Soneta.Core;
-    using Soneta.KadryPlace;
     using Soneta.Langs;
     using Soneta.Types;
     using Soneta.Workflow;
@@ -15,7 +14,6 @@ namespace dorbenor.timetracking.copyright.Model {
     /// <summary>
     /// Moduł Copyright
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingCopyRightModule : Soneta.Business.Module {
     
     /// <summary>

@@ -4,11 +4,8 @@ using System;
 using Soneta.Business.Db;
 using Soneta.Types;
 using Soneta.Business;
-using Soneta.System;
 using Soneta.Tools;
 
-using Soneta.Business.Schema;
-using Soneta.Business.Releases;
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
@@ -289,7 +286,6 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
     #endregion
 }
 
-  [Soneta.Types.Caption("Time tracking copyrights konfiguracja")]
   public abstract partial class TimeTrackingCrConfigRow : Soneta.Business.GuidedRow
   {
     private TimeTrackingCrConfigRecord record;

@@ -81,7 +81,7 @@ namespace dorbenor.timetracking.copyright.Model
                         // mail setting other than Brak gives false whatever the task user is. Only
                         // with Brak does the result depend on the task user matching the request's
                         // manager.
-                        if (((TimeTrackingCoreModule.DefWnioskuRow) formularz.Definicja).RozszezonePowiadomiaMail !=
+                        if (((TimeTrackingCoreModule.DefWnioskuRow) ((IWniosekBase) formularz).Definicja).RozszezonePowiadomiaMail !=
                             WniosekPowiadomieMail.Brak)
                         {
                             return false;

@@ -36,7 +36,7 @@ namespace dorbenor.timetracking.copyright.Tools
                             // month.
                             ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
                             ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightGen;
+                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej;
                             ncr1.AdresEmailAdministrator = "administrator@company.example";
                             ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
                             // Objects are processed in batches of 100 per job run.
@@ -73,7 +73,7 @@ namespace dorbenor.timetracking.copyright.Tools
                             ncr1.Nazwa = "Automatyczna pierwsza notyfikacja pracy twórczej";
                             ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
                             ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightNotif1;
+                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_NotyfikacjaPierwszaPracownik;
                             ncr1.AdresEmailAdministrator = "administrator@company.example";
                             ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
                             ncr1.PodzialPaczki = 100;
@@ -98,7 +98,7 @@ namespace dorbenor.timetracking.copyright.Tools
                             ncr1.Nazwa = "Automatyczne pierwsze zamykanie procesów pracy twórczej";
                             ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
                             ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightClos1;
+                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_ZamykaniePierwszaEtap;
                             ncr1.AdresEmailAdministrator = "administrator@company.example";
                             ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
                             ncr1.PodzialPaczki = 100;
@@ -123,7 +123,7 @@ namespace dorbenor.timetracking.copyright.Tools
                             ncr1.Nazwa = "Automatyczne druga notyfikacja procesów pracy twórczej";
                             ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
                             ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightNotif2;
+                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_NotyfikacjaDrugaPracownik;
                             ncr1.AdresEmailAdministrator = "administrator@company.example";
                             ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
                             ncr1.PodzialPaczki = 100;
@@ -148,7 +148,7 @@ namespace dorbenor.timetracking.copyright.Tools
                             ncr1.Nazwa = "Automatyczne drugie zamykanie procesów pracy twórczej";
                             ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
                             ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.CopyRightClos2;
+                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_ZamykaDrugaEtap;
                             ncr1.AdresEmailAdministrator = "administrator@company.example";
                             ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
                             ncr1.PodzialPaczki = 100;

@@ -10,6 +10,11 @@ namespace dorbenor.timetracking.copyright.Weryfikatory
     public class KomentarzVerifier : RowVerifier
     {
         IKomentarz wniosek;
+
+        public KomentarzVerifier(IKomentarz wniosek) : base((IRow)wniosek)
+        {
+            this.wniosek = wniosek;
+        }
         const string PropName = "Komentarz";
         public override string Description
         {

@@ -4,7 +4,6 @@ using Soneta.Business;
 using Soneta.Kadry;
 using Soneta.Types;
 using Soneta.Workflow;
-using Soneta.Workflow.Config;
 using System;
 using dorbenor.timetracking.Enums;
 

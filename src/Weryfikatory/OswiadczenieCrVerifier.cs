@@ -1,4 +1,3 @@
-using dorbenor.timetracking.copyright.Enums;
 using dorbenor.timetracking.copyright.Model;
 using Soneta.Business;
 using System;

@@ -1,7 +1,6 @@
 using dorbenor.timetracking.copyright.Model;
 using Soneta.Business;
 using Soneta.Kadry;
-using Soneta.Kadry.Extensions;
 using Soneta.Kalend;
 using Soneta.Types;
 using System.Linq;

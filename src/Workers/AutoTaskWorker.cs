@@ -4,6 +4,8 @@ using Soneta.Types;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.copyright.Model;
 
+[assembly: Worker(typeof(dorbenor.timetracking.copyright.Workers.AutoTaskWorker), typeof(RejPracyTworczej))]
+
 namespace dorbenor.timetracking.copyright.Workers;
 
 /// <summary>

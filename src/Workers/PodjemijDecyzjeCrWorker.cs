@@ -7,6 +7,8 @@ using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Interface;
 using Soneta.Types;
 
+[assembly: Worker(typeof(dorbenor.timetracking.copyright.Workers.PodjemijDecyzjeCrWorker), typeof(RejestracjaPracyTworczej))]
+
 namespace dorbenor.timetracking.copyright.Workers;
 
 /// <summary>

@@ -10,6 +10,8 @@ using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Enums;
 using Session = Soneta.Business.Session;
 
+[assembly: Worker(typeof(dorbenor.timetracking.copyright.Workers.ZamykaniePracyTworczejWorker), typeof(RejPracyTworczej))]
+
 namespace dorbenor.timetracking.copyright.Workers;
 
 /// <summary>

@@ -1,6 +1,4 @@
-using Soneta.Czas;
 using Soneta.Kadry;
-using Soneta.KadryPlace;
 using Soneta.Tools;
 using Soneta.Types;
 
