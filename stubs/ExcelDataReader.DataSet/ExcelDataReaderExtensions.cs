@@ -15,8 +15,8 @@ namespace ExcelDataReader
                 for (int i = 0; i < reader.FieldCount; i++) table.Columns.Add("Column" + i, typeof(object));
                 while (reader.Read())
                 {
-                    var values = new object[reader.FieldCount];
-                    reader.GetValues(values);
+                    var values = new object[table.Columns.Count];
+                    for (int i = 0; i < values.Length && i < reader.FieldCount; i++) values[i] = reader.GetValue(i);
                     table.Rows.Add(values);
                 }
                 result.Tables.Add(table);
