@@ -7,6 +7,7 @@ using Soneta.Kadry;
 using Soneta.Kalend;
 using Soneta.Types;
 using Soneta.Workflow;
+using dorbenor.timetracking.copyright.Workers;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.copyright.Model;
@@ -106,6 +107,40 @@ namespace CopyRight.Example
             var context = Soneta.Business.Context.Empty.Clone(Host.Session);
             foreach (var value in values) context.Set(value);
             return context;
+        }
+
+        /// <summary>Runs "Generuj proces CR" for the employee and month; the employee's request of that month, if any.</summary>
+        public RejestracjaPracyTworczej Generuj(Pracownik pracownik, YearMonth miesiac)
+        {
+            var context = Context();
+            context.Set(new RejestracjaPracyTworczejWorker.RejestracjaPracyTworczejParams(context) { Pracownik = pracownik, Miesiac = miesiac });
+            Host.RunWorker("Generuj proces CR", context);
+            return Wniosek(pracownik, miesiac);
+        }
+
+        /// <summary>A workflow step as the workflow definition calls it: the validation, then the action.</summary>
+        public static void Krok(WFWorkflow workflow, AkcjeWniosku walidacja, AkcjeWniosku akcja)
+        {
+            walidacja.WykonajAkcjeCr(workflow);
+            akcja.WykonajAkcjeCr(workflow);
+        }
+
+        /// <summary>Runs "Podejmij decyzje CR" on the request.</summary>
+        public void Decyzja(RejestracjaPracyTworczej wniosek, TypAkcji typ)
+        {
+            var context = Context(wniosek);
+            context.Set(new PodjemijDecyzjeCrWorkerParams(context) { TypAkcji = typ, IloscGodzin = new Time(60, 0), Link = "https://repo.example/cr", OswiadczenieProceduryCr = true, PotwierdzenieProceduryCr = true });
+            Host.RunWorker("Podejmij decyzje CR", context);
+        }
+
+        /// <summary>Runs the seeded automatic task through "Auto task CR"; its newest log.</summary>
+        public AutoTaskLog Zadanie(string symbol, YearMonth miesiac)
+        {
+            var core = TimeTrackingCoreModule.GetInstance(Host.Session);
+            var context = Context();
+            context.Set(new AutoTaskWorker.AutoTaskWorkerParams(context) { AutoTask = core.AutoTasks.WgSymbol[symbol], Miesiac = miesiac });
+            Host.RunWorker("Auto task CR", context);
+            return core.AutoTaskLogs.Cast<AutoTaskLog>().Last();
         }
 
         public RejestracjaPracyTworczej Wniosek(Pracownik pracownik, YearMonth miesiac) =>

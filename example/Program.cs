@@ -44,21 +44,12 @@ namespace CopyRight.Example
         static string Opis(RejestracjaPracyTworczej w) =>
             w == null ? "brak wniosku" : $"{w.Numer} {w.GetType().Name} status {w.StatusWniosku}, kierownik {w.Kierownik}, okres {w.OkresFt}";
 
-        static void Generuj(Dane d, Pracownik pracownik, YearMonth miesiac)
-        {
-            var context = d.Context();
-            context.Set(new RejestracjaPracyTworczejWorker.RejestracjaPracyTworczejParams(context) { Pracownik = pracownik, Miesiac = miesiac });
-            d.Host.RunWorker("Generuj proces CR", context);
-            Console.WriteLine($"   {pracownik}: {Opis(d.Wniosek(pracownik, miesiac))}");
-        }
+        static void Generuj(Dane d, Pracownik pracownik, YearMonth miesiac) =>
+            Console.WriteLine($"   {pracownik}: {Opis(d.Generuj(pracownik, miesiac))}");
 
         static void Krok(RejestracjaPracyTworczej w, AkcjeWniosku walidacja, AkcjeWniosku akcja, WFWorkflow workflow = null)
         {
-            Proba($"{akcja}", () =>
-            {
-                walidacja.WykonajAkcjeCr(workflow ?? w.WFWorkflow);
-                akcja.WykonajAkcjeCr(workflow ?? w.WFWorkflow);
-            });
+            Proba($"{akcja}", () => Dane.Krok(workflow ?? w.WFWorkflow, walidacja, akcja));
             Console.WriteLine($"   -> status {w.StatusWniosku}, złożono {w.DataZlozeniaCr}, zaakceptowano {w.DataAkceptacji}");
         }
 
@@ -74,9 +65,7 @@ namespace CopyRight.Example
 
         static void Decyzja(Dane d, RejestracjaPracyTworczej w, TypAkcji typ)
         {
-            var context = d.Context(w);
-            context.Set(new PodjemijDecyzjeCrWorkerParams(context) { TypAkcji = typ, IloscGodzin = new Time(60, 0), Link = "https://repo.example/cr", OswiadczenieProceduryCr = true, PotwierdzenieProceduryCr = true });
-            Proba($"Podejmij decyzje CR ({typ})", () => d.Host.RunWorker("Podejmij decyzje CR", context));
+            Proba($"Podejmij decyzje CR ({typ})", () => d.Decyzja(w, typ));
             Console.WriteLine($"   -> {Opis(w)}, godziny {w.IloscGodzinCr}, workflow zamknięty: {w.WFWorkflow.IsClosed}");
         }
 
@@ -193,10 +182,7 @@ namespace CopyRight.Example
             void Uruchom(string symbol)
             {
                 int wyslane = MailSender.Sent(d.Host.Session).Count;
-                var context = d.Context();
-                context.Set(new AutoTaskWorker.AutoTaskWorkerParams(context) { AutoTask = core.AutoTasks.WgSymbol[symbol], Miesiac = miesiac });
-                d.Host.RunWorker("Auto task CR", context);
-                var log = core.AutoTaskLogs.Cast<AutoTaskLog>().Last();
+                var log = d.Zadanie(symbol, miesiac);
                 Console.WriteLine($"   {symbol}: {log.StatusZadania}, przetworzono {log.IloscProcesowanych}, poprawnie {log.IloscPoprawnych}, błędy {log.IloscBledow}, maile {MailSender.Sent(d.Host.Session).Count - wyslane}");
             }
 
