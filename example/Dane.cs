@@ -126,10 +126,10 @@ namespace CopyRight.Example
         }
 
         /// <summary>Runs "Podejmij decyzje CR" on the request.</summary>
-        public void Decyzja(RejestracjaPracyTworczej wniosek, TypAkcji typ)
+        public void Decyzja(RejestracjaPracyTworczej wniosek, TypAkcji typ, string link = "https://repo.example/cr")
         {
             var context = Context(wniosek);
-            context.Set(new PodjemijDecyzjeCrWorkerParams(context) { TypAkcji = typ, IloscGodzin = new Time(60, 0), Link = "https://repo.example/cr", OswiadczenieProceduryCr = true, PotwierdzenieProceduryCr = true });
+            context.Set(new PodjemijDecyzjeCrWorkerParams(context) { TypAkcji = typ, IloscGodzin = new Time(60, 0), Link = link, OswiadczenieProceduryCr = true, PotwierdzenieProceduryCr = true });
             Host.RunWorker("Podejmij decyzje CR", context);
         }
 

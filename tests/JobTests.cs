@@ -87,9 +87,21 @@ namespace CopyRight.Tests
         }
 
         [Fact]
-        public void Auto_task_GCR_generuje_procesy_i_wypelnia_log()
+        public void Podejmij_decyzje_akceptuje_bez_linku()
         {
-            var d = new Dane(TypWnioskuCr.Podstawowy);
+            var d = new Dane(TypWnioskuCr.Pliki);
+            var w = d.Generuj(d.Kwalifikuje, Grudzien);
+            d.Decyzja(w, TypAkcji.Zaakceptuj, null);
+            Assert.Equal((StatusWniosku.Zaakceptowany, null), (w.StatusWniosku, w.KatalogCr));
+        }
+
+        [Theory]
+        [InlineData(TypWnioskuCr.Podstawowy)]
+        [InlineData(TypWnioskuCr.Rozszerzony)]
+        [InlineData(TypWnioskuCr.Pliki)]
+        public void Auto_task_GCR_generuje_procesy_i_wypelnia_log(TypWnioskuCr typ)
+        {
+            var d = new Dane(typ);
             var log = d.Zadanie("GCR", Grudzien);
             Assert.Equal((3, 1, 0), (log.IloscProcesowanych, log.IloscPoprawnych, log.IloscBledow));
             Assert.NotNull(d.Wniosek(d.Kwalifikuje, Grudzien));
@@ -113,7 +125,7 @@ namespace CopyRight.Tests
         public void Kroki_workflow_przesuwaja_status_wniosku()
         {
             var d = new Dane(TypWnioskuCr.Podstawowy);
-            var w = d.Generuj(d.Kwalifikuje, Grudzien);
+            var w = d.Generuj(d.Kwalifikuje, YearMonth.Today);
             var wf = w.WFWorkflow;
             w.Komentarz = "Proszę";
             w.IloscGodzinCr = new Time(80, 0);
