@@ -1,3 +1,4 @@
+// The view of the request table's rows, under the name the generators use.
 global using RejestracjaPracyTworczejView = Soneta.Business.View;
 using Soneta.Business;
 using System.ComponentModel;

@@ -105,11 +105,11 @@ namespace Soneta.Business
 
         public void Dispose() { }
 
+        /// <summary>Edits go straight to the shared rows, so a commit has nothing left to write.</summary>
         class Transaction : ITransaction
         {
-            public bool Committed { get; private set; }
-            public void Commit() => Committed = true;
-            public void CommitUI() => Committed = true;
+            public void Commit() { }
+            public void CommitUI() { }
             public void Dispose() { }
         }
     }
@@ -290,7 +290,7 @@ namespace Soneta.Business
             attachedTo = table.Info;
             if (loaded != null) Record = loaded;
             if (Record == null) GetRecord();
-            ID = loaded == null ? table.Session.Login.Database.NextId() : ID;
+            ID = table.Session.Login.Database.NextId();
             if (Record is GuidedRecord guided && guided.Guid == Guid.Empty) guided.Guid = Guid.NewGuid();
             State = RowState.Added;
             table.Rows.Add(this);
