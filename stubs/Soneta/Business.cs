@@ -274,7 +274,6 @@ namespace Soneta.Business
         protected AccessRights CalcObjectRight() => Session != null && Session.ReadOnly ? AccessRights.ReadOnly : AccessRights.Granted;
         protected AccessRights CalcParentsObjectRight() => PrimaryRow?.GetObjectRight() ?? AccessRights.Granted;
         protected virtual bool CalcReadOnly() => false;
-        public bool IsReadOnly => CalcReadOnly();
 
         protected virtual void OnAdded() { }
         protected virtual void OnLoaded() { }
