@@ -411,15 +411,16 @@ namespace Soneta.Business
 
         internal object[] Data(Row row) => GetData(row, row.Record);
 
-        internal IEnumerable<Row> Rows()
+        internal IEnumerable<Row> Rows() => Rows(new object[0]);
+
+        /// <summary>The rows whose key data starts with the prefix, in key order; each row's data is computed once.</summary>
+        internal IEnumerable<Row> Rows(object[] prefix)
         {
-            var list = Table.Rows.ToList();
-            var data = list.ToDictionary(r => r, Data);
+            var data = Table.Rows.ToDictionary(r => r, Data);
+            var list = data.Keys.Where(r => Values.StartsWith(data[r], prefix)).ToList();
             list.Sort((a, b) => Values.Compare(data[a], data[b]));
             return list;
         }
-
-        internal IEnumerable<Row> Rows(object[] prefix) => Rows().Where(r => Values.StartsWith(Data(r), prefix));
 
         public Row FindRow(params object[] values) => Rows(values).FirstOrDefault();
 
