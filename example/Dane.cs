@@ -48,8 +48,11 @@ namespace CopyRight.Example
             TimeTrackingCopyRightModule.GetInstance(session).TimeTracCrConf.AddRow(config);
             config.TypCr = typ;
             config.CechaFiltrujaca = Cecha;
-            config.Dzien1Blokady = 10;
-            config.Dzien2Blokady = 25;
+            // The deadlines count from the first day after the requests' month; the days gone by
+            // since then are added, so that both fall after the day this runs.
+            var minelo = Math.Max(0, (DateTime.Today - Miesiac.AddMonths(1).FirstDay.ToDateTime()).Days);
+            config.Dzien1Blokady = minelo + 10;
+            config.Dzien2Blokady = minelo + 25;
             config.LinkProceduraCr = "https://intranet.example/cr";
             config.CopyrightProceduraURL = "https://intranet.example/cr/procedura.pdf";
             config.CopyrightZasóbURI = new Uri(Repozytorium).AbsoluteUri + "/%pwcuserguid%/%year%/%month%";

@@ -35,7 +35,7 @@ namespace CopyRight.Tests
             var d = new Dane(TypWnioskuCr.Podstawowy);
             var w = d.Generuj(d.Kwalifikuje, Grudzien);
             Assert.IsType<RejestracjaPracyTworczejPodstawowa>(w);
-            Assert.Equal("CR/2026/1", w.Numer.NumerPelny);
+            Assert.Equal($"CR/{w.Data.Year}/1", w.Numer.NumerPelny);
             Assert.Equal(StatusWniosku.Opracowanie, w.StatusWniosku);
             Assert.Same(d.Kierownik, w.Kierownik);
             Assert.Equal((Grudzien, new Date(2026, 12, 1)), (w.Okres, w.OkresDzien));
@@ -180,7 +180,7 @@ namespace CopyRight.Tests
             Assert.True(KrokiWorkflow.Akceptacja.CanCreateCr(w.WFWorkflow, task, OperatorWorkflow.Kierownik));
             var args = new SysNotificationContentHandleEventArgs();
             KrokiWorkflow.Akceptacja.CreateContentCr(w.WFWorkflow, OperatorWorkflow.Kierownik, ref args);
-            Assert.Equal("Wniosek CR/2026/1 czeka na akceptację", args.Subject);
+            Assert.Equal($"Wniosek CR/{w.Data.Year}/1 czeka na akceptację", args.Subject);
             Assert.Equal("<P>Kowalski Jan złożył(a) rejestrację pracy twórczej za 12.2026.</P>", args.Body);
             Assert.Equal(d.Kierownik.EMAIL, args.To);
         }

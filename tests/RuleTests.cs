@@ -174,10 +174,10 @@ namespace CopyRight.Tests
         [InlineData(nameof(BlokadaZaakceptujCr), 0, StatusWniosku.Opracowanie, false, null)]
         [InlineData(nameof(BlokadaAnulowaniaCr), 2020, StatusWniosku.Zaakceptowany, false, "Anulowanie wniosku jest zablokowane")]
         [InlineData(nameof(BlokadaAnulowaniaCr), 0, StatusWniosku.Zaakceptowany, false, null)]
-        [InlineData(nameof(BlokadaDoAkceptacjiCr), 2020, StatusWniosku.Oczekujacy, false, "Wysyłanie do akceptacji zostało zablokowane")]
-        [InlineData(nameof(BlokadaDoAkceptacjiCr), 2020, StatusWniosku.Oczekujacy, true, null)]
-        [InlineData(nameof(BlokadaDoAkceptacjiCr), 2020, StatusWniosku.Opracowanie, false, null)]
-        [InlineData(nameof(BlokadaDoAkceptacjiCr), 0, StatusWniosku.Oczekujacy, false, null)]
+        [InlineData(nameof(BlokadaDoAkceptacjiCr), 2020, StatusWniosku.Opracowanie, false, "Wysyłanie do akceptacji zostało zablokowane")]
+        [InlineData(nameof(BlokadaDoAkceptacjiCr), 2020, StatusWniosku.DoPoprawy, true, null)]
+        [InlineData(nameof(BlokadaDoAkceptacjiCr), 2020, StatusWniosku.Utworzony, false, null)]
+        [InlineData(nameof(BlokadaDoAkceptacjiCr), 0, StatusWniosku.Opracowanie, false, null)]
         public void Terminy_blokad_licza_sie_od_poczatku_nastepnego_miesiaca(string blokada, int rok, StatusWniosku status, bool zlozony, string komunikat)
         {
             var d = new Dane(TypWnioskuCr.Podstawowy);

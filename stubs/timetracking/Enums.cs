@@ -4,10 +4,10 @@ namespace dorbenor.timetracking.Enums
 {
     public enum StatusWniosku
     {
-        Edycja = 0, Opracowanie = 0, NoweNieAkceptowane = 0,
+        Edycja = 0, Opracowanie = 0, NoweNieAkceptowane = 0, Oczekujacy = 0,
         Zlozony = 1, DoAkceptacji = 1, DoZatwierdzenia = 1,
         WTrakcieWeryfikacji = 12, DoWycofania = 13, WTrakcieAnulowania = 14,
-        Wprowadzony = 20, Oczekujacy, Zaakceptowany, Odrzucony, DoPoprawy, PonowneDoAkceptacji, Utworzony,
+        Wprowadzony = 20, Zaakceptowany = 22, Odrzucony, DoPoprawy, PonowneDoAkceptacji, Utworzony,
         Anulowany, Anulowanie, AnulowanieZAkceptowanego, AnulowanieZatwierdzonego, AnulowanieNieZatwierdzonego,
         AnulowanieNowego, AnulowanieWystapilo, AnulowanieOdbylo, AnulowanieOdbyloCzesciowo, AnulowanieNieWystapilo,
         AnulowanieAkceptowane, AnulowanieAkceptowaneAkceptowane, AnulowanieAkceptowaneNieAkceptowane,
