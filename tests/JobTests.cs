@@ -66,6 +66,11 @@ namespace CopyRight.Tests
             var d = new Dane(TypWnioskuCr.Podstawowy);
             var w = d.Generuj(d.Kwalifikuje, Grudzien);
             d.Decyzja(w, TypAkcji.Zaakceptuj);
+            var config = TimeTrackingCrConfig.GetTimeTrackingConfig(d.Host.Session);
+            config.TypCr = default;
+            Assert.IsType<ArgumentOutOfRangeException>(Xunit.Record.Exception(() => d.Host.RunWorker("Zamknij nieaktualne procesy CR", d.Context(Grudzien))).InnerException);
+            Assert.Equal(StatusWniosku.Zaakceptowany, w.StatusWniosku);
+            config.TypCr = TypWnioskuCr.Podstawowy;
             Assert.Equal("Zamknięto 1 procesów", d.Host.RunWorker("Zamknij nieaktualne procesy CR", d.Context(Grudzien)));
             Assert.Equal(StatusWniosku.ZamknietyAutomatycznie, w.StatusWniosku);
         }
@@ -87,10 +92,11 @@ namespace CopyRight.Tests
         }
 
         [Fact]
-        public void Podejmij_decyzje_akceptuje_bez_linku()
+        public void Podejmij_decyzje_akceptuje_bez_linku_i_bez_workflow()
         {
             var d = new Dane(TypWnioskuCr.Pliki);
             var w = d.Generuj(d.Kwalifikuje, Grudzien);
+            w.WFWorkflow.Delete();
             d.Decyzja(w, TypAkcji.Zaakceptuj, null);
             Assert.Equal((StatusWniosku.Zaakceptowany, null), (w.StatusWniosku, w.KatalogCr));
         }
@@ -145,11 +151,16 @@ namespace CopyRight.Tests
             Assert.Equal("", (string)w.Komentarz);
 
             Assert.Equal(dorbenor.timetracking.copyright.Strings.Ver_BrakWybranegoWniosku, Blad(() => AkcjeWniosku.AnulowanieAkceptacjaWalidacja.WykonajAkcjeCr(wf)));
+            w.Komentarz = "<b>Anuluj</b>";
+            var przed = DateTime.Now;
             var anulowanie = new WFWorkflow(wf.WorkflowDefinition);
             WorkflowModule.GetInstance(d.Host.Session).WFWorkflows.AddRow(anulowanie);
             w.AnulowanieWFWorkflow = anulowanie;
             Dane.Krok(anulowanie, AkcjeWniosku.AnulowanieAkceptacjaWalidacja, AkcjeWniosku.AnulowanieAkceptacja);
             Assert.Equal(StatusWniosku.AnulowanieZAkceptowanego, w.StatusWniosku);
+            var powod = (string)w.PowodAnulowaniaKierownika;
+            Assert.Contains(": &lt;b&gt;Anuluj&lt;/b&gt; </P>", powod);
+            Assert.Contains(powod.Substring(3, 13), new[] { $"{przed:yyyy-MM-dd HH}", $"{DateTime.Now:yyyy-MM-dd HH}" });
             var nowy = TimeTrackingCopyRightModule.GetInstance(d.Host.Session).RejPracyTworczej.WgWniosekCrPowiazany[w].Single();
             Assert.Equal(StatusWniosku.Utworzony, nowy.StatusWniosku);
 

@@ -73,7 +73,7 @@ namespace CopyRight.Tests
         public void Generuj_bez_nazwy_cechy_w_ustawieniach_zglasza_blad()
         {
             var d = new Dane(TypWnioskuCr.Pliki);
-            TimeTrackingCrConfig.GetTimeTrackingConfig(d.Host.Session).CechaFiltrujaca = "";
+            TimeTrackingCrConfig.GetTimeTrackingConfig(d.Host.Session).CechaFiltrujaca = null;
             Assert.Equal("Uzupełnij nazwe cechy filtrującej w ustawieniach!", Blad(() => d.Generuj(d.Kwalifikuje, Grudzien)));
         }
 
@@ -204,6 +204,11 @@ namespace CopyRight.Tests
             Assert.Equal(1, d.Zadanie("NCR1", Grudzien).IloscProcesowanych);
             Assert.Equal(new[] { d.Kwalifikuje.EMAIL }, MailSender.Sent(d.Host.Session).Where(m => m.Subject == szkic.Numer.NumerPelny).Select(m => m.To));
             Assert.Equal(1, d.Zadanie("NCR2", Grudzien).IloscProcesowanych);
+            var config = TimeTrackingCrConfig.GetTimeTrackingConfig(d.Host.Session);
+            config.TypCr = default;
+            var blad = d.Zadanie("ZCR1", Grudzien);
+            Assert.Equal((0, 1, StatusWniosku.Edycja), (blad.IloscPoprawnych, blad.IloscBledow, szkic.StatusWniosku));
+            config.TypCr = TypWnioskuCr.Podstawowy;
             Assert.Equal(1, d.Zadanie("ZCR1", Grudzien).IloscPoprawnych);
             Assert.Equal(StatusWniosku.Zakonczony, szkic.StatusWniosku);
             Assert.Equal(2, d.Zadanie("ZCR2", Grudzien).IloscPoprawnych);
@@ -268,7 +273,7 @@ namespace CopyRight.Tests
             foreach (var kto in new[] { OperatorWorkflow.DodatkowyKierownik, OperatorWorkflow.DokumentNieDostarczony })
                 core.PowiadomieniaWniosek.AddRow(new dorbenor.timetracking.copyright.Model.PowiadomienieWniosek(d.Definicja) { Krok = KrokiWorkflow.Akceptacja, Operator = kto });
             Assert.True(KrokiWorkflow.Akceptacja.CanCreateCr(w.WFWorkflow, task, OperatorWorkflow.DodatkowyKierownik));
-            w.StatusWniosku = StatusWniosku.Anulowany;
+            w.StatusWniosku = StatusWniosku.Wprowadzony;
             Assert.False(KrokiWorkflow.Akceptacja.CanCreateCr(w.WFWorkflow, task, OperatorWorkflow.DodatkowyKierownik));
 
             var args = new SysNotificationContentHandleEventArgs();

@@ -31,8 +31,8 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
 
                 var proc = (RejestracjaPracyTworczej) ProcessObject;
                 var conf = TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr;
-                // The action used depends on the configured request type; for a type that is not
-                // listed the record is not terminated but is still counted and logged as closed.
+                // The action used depends on the configured request type; a type that is not
+                // listed throws, so the record is counted as an error and nobody is notified.
                 switch (conf)
                 {
                     // For Pliki the record must be RejestracjaPracyTworczejPliki; otherwise the
@@ -40,6 +40,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
                     case TypWnioskuCr.Pliki: ((RejestracjaPracyTworczejPliki) proc).AkcjaTerminuj(); break;
                     case TypWnioskuCr.Podstawowy:
                     case TypWnioskuCr.Rozszerzony: proc.AkcjaTerminuj(); break;
+                    default: throw new ArgumentOutOfRangeException();
                 }
 
                 AddLog($"Zamknięto automatycznie proces CopyRight: {ProcessObject.Numer}, Pracownik: {ProcessObject.Pracownik}");

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using dorbenor.timetracking.copyright.AutoTaskProcess;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
@@ -57,7 +58,7 @@ namespace dorbenor.timetracking.copyright.Model
 
                 // The verifiers are removed before Save, so pending verifications of the changes
                 // do not stop the session from saving.
-                foreach (var verifier in session.Verifiers)
+                foreach (var verifier in session.Verifiers.ToList())
                 {
                     session.Verifiers.Remove(verifier);
                 }

@@ -286,9 +286,9 @@ namespace dorbenor.timetracking.copyright.Model
                 // Starts the "CR" workflow inside the same transaction as the status change.
                 WorkflowHelper.StartWorkFlow(ctx, Session, "CR", pracownik);
 
-                // The cancellation reason records the time, the approver's name and the current
-                // comment as an HTML paragraph.
-                var powod = $"<P>{System.DateTime.Now:yyyy-MM-dd hh:mm} - {this.Akceptujący?.ImięNazwisko}: {this.Komentarz} </P>";
+                // The cancellation reason records the time (24-hour), the approver's name and the
+                // current comment, HTML-encoded, as an HTML paragraph.
+                var powod = $"<P>{System.DateTime.Now:yyyy-MM-dd HH:mm} - {this.Akceptujący?.ImięNazwisko}: {System.Net.WebUtility.HtmlEncode((string)this.Komentarz)} </P>";
                 this.PowodAnulowaniaKierownika = powod;
                 WniosekBaseExtensions.KomentarzSave(this);
                 WniosekBaseExtensions.ZmianaWniosek(this);

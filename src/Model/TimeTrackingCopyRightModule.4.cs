@@ -56,7 +56,7 @@ namespace dorbenor.timetracking.copyright.Model
 				set {
 					PozycjaPracyTworczejSchema.ProjektBeforeEdit?.Invoke(this, ref value);
 					value = value?.TrimEnd();
-					if (value.Length > ProjektLength)
+					if (value != null && value.Length > ProjektLength)
 						throw new ValueToLongException(this, "Projekt", ProjektLength);
 					GetEdit(record == null, false);
 					record.Projekt = value;

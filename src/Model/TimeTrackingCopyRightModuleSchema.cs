@@ -322,7 +322,7 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
       set {
         TimeTrackingCrConfigSchema.LinkProceduraCrBeforeEdit?.Invoke((TimeTrackingCrConfig)this, ref value);
         if (value != null) value = value.TrimEnd();
-        if (value.Length > 100)
+        if (value != null && value.Length > 100)
           throw new Soneta.Business.ValueToLongException(this, "LinkProceduraCr", 100);
         base.GetEdit(record == null, false);
         record.LinkProceduraCr = value;
@@ -390,7 +390,7 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
       set {
         TimeTrackingCrConfigSchema.CechaFiltrujacaBeforeEdit?.Invoke((TimeTrackingCrConfig)this, ref value);
         if (value != null) value = value.TrimEnd();
-        if (value.Length > 100)
+        if (value != null && value.Length > 100)
           throw new Soneta.Business.ValueToLongException(this, "CechaFiltrujaca", 100);
         base.GetEdit(record == null, false);
         record.CechaFiltrujaca = value;
@@ -410,7 +410,7 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
       set {
         TimeTrackingCrConfigSchema.CopyrightZasóbURIBeforeEdit?.Invoke((TimeTrackingCrConfig)this, ref value);
         if (value != null) value = value.TrimEnd();
-        if (value.Length > CopyrightZasóbURILength)
+        if (value != null && value.Length > CopyrightZasóbURILength)
           throw new Soneta.Business.ValueToLongException(this, "CopyrightZasóbURI", CopyrightZasóbURILength);
         base.GetEdit(record == null, false);
         record.CopyrightZasóbURI = value;

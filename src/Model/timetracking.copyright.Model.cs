@@ -98,10 +98,9 @@ namespace dorbenor.timetracking.copyright.Model
                     if (formularz is IWniosekStatus<StatusWniosku> status3 &&
                         odbiorca == OperatorWorkflow.DodatkowyKierownik)
                     {
-                        // For the additional manager this step gives false only on a cancelled
-                        // request (Anulowany), unlike the requester and manager branches, which
-                        // need Wprowadzony.
-                        if (status3.StatusWniosku != StatusWniosku.Anulowany)
+                        // For the additional manager, as for the requester and the manager, this
+                        // step gives false only on a request in the Wprowadzony state.
+                        if (status3.StatusWniosku != StatusWniosku.Wprowadzony)
                             return true;
                         return false;
                     }

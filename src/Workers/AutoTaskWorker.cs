@@ -25,9 +25,9 @@ public class AutoTaskWorker
     public void CloseAuto()
     {
         // The task is looked up by the symbol of the task picked in the parameters; an unknown
-        // symbol yields null rather than an exception.
+        // symbol, or no task picked, yields null rather than an exception.
         AutoTask autoTask = TimeTrackingCoreModule.GetInstance(Context).AutoTasks
-            .WgSymbol[Params.AutoTask.Symbol];
+            .WgSymbol[Params.AutoTask?.Symbol];
 
         // No matching task means nothing to run, so the action ends quietly.
         if (autoTask == null)

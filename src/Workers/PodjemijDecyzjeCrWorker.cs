@@ -56,9 +56,8 @@ public class PodjemijDecyzjeCrWorker
                         // the approved data.
                         Wniosek.ZmianaWniosek();
 
-                        // Closing an already closed workflow is skipped; this branch assumes
-                        // WFWorkflow is not null.
-                        if (!Wniosek.WFWorkflow.IsClosed)
+                        // Closing a missing or already closed workflow is skipped.
+                        if (Wniosek.WFWorkflow != null && !Wniosek.WFWorkflow.IsClosed)
                         {
                             WorkflowHelper.CloseWfWorkflow(Wniosek.WFWorkflow, TaskProgress.None);
                         } 

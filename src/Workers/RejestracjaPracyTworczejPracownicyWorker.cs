@@ -45,7 +45,7 @@ public class RejestracjaPracyTworczejPracownicyWorker
                 // when it is empty.
                 string cecha = TimeTrackingCrConfig.GetTimeTrackingConfig(Context.Session).CechaFiltrujaca;
         
-                foreach (Pracownik pracownik in Params.Pracownicy)
+                foreach (Pracownik pracownik in Params.Pracownicy ?? Array.Empty<Pracownik>())
                 {
                     // The request type decides the eligibility rule: Podstawowy needs a non-zero
                     // Koszty50Procent, Pliki and Rozszerzony need the filtering feature set.

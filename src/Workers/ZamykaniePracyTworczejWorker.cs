@@ -54,8 +54,8 @@ public class ZamykaniePracyTworczejWorker
                 var wnioski = copyRightModule.RejPracyTworczej.WgOkres[Month.FirstDay][cond].ToHashSet();
                 foreach (var wniosek in wnioski)
                 {
-                    // The cast must match the configured type; a request of another class throws
-                    // and the whole batch is rolled back.
+                    // The cast must match the configured type; a request of another class, or a
+                    // type that is not set, throws and the whole batch is rolled back.
                     switch (TimeTrackingCrConfig.GetTimeTrackingConfig(session).TypCr)
                     {
                         case TypWnioskuCr.Podstawowy:
@@ -67,6 +67,8 @@ public class ZamykaniePracyTworczejWorker
                         case TypWnioskuCr.Pliki:
                             ((RejestracjaPracyTworczejPliki)wniosek).AkcjaAutomatycznieZamknij();
                             break;
+                        default:
+                            throw new ArgumentOutOfRangeException();
                     }
                     // Progress counts from 1, for example 3 of 10 after the third request.
                     ProgressInfo.SetBar(new Percent(i +1, wnioski.Count));

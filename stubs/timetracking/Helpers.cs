@@ -33,7 +33,7 @@ namespace dorbenor.timetracking
             var komentarz = (string)wniosek.Komentarz;
             if (string.IsNullOrWhiteSpace(komentarz)) return;
             var autor = ((ISessionable)wniosek).Session.Login.Operator;
-            wniosek.HistoriaKomentarzy = $"{(string)wniosek.HistoriaKomentarzy}<P>{DateTime.Now:yyyy-MM-dd HH:mm} {autor}: {komentarz}</P>";
+            wniosek.HistoriaKomentarzy = $"{(string)wniosek.HistoriaKomentarzy}<P>{DateTime.Now:yyyy-MM-dd HH:mm} {autor}: {System.Net.WebUtility.HtmlEncode(komentarz)}</P>";
             wniosek.Komentarz = "";
         }
 
