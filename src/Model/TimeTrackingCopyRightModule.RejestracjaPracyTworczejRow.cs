@@ -386,7 +386,7 @@ public sealed class RejestracjaPracyTworczejRecord : GuidedRecord
 	/// Numer is a nested record, created eagerly so that Load can fill it in place.
 	/// </summary>
 	public CoreModule.NumerDokumentuRecord Numer = new CoreModule.NumerDokumentuRecord();
-	[MaxLength(10)]
+	[MaxLength(RejestracjaPracyTworczejRow.SymbolLength)]
 	public String Symbol = "";
 	[Required]
 	public Date Data = new Date();
@@ -417,7 +417,7 @@ public sealed class RejestracjaPracyTworczejRecord : GuidedRecord
 	public bool BylaDodatkowaAkceptacjaAnulowanie = false;
 	public bool OswiadczenieProceduryCr = false;
 	public bool PotwierdzenieProceduryCr = false;
-	[MaxLength(600)]
+	[MaxLength(RejestracjaPracyTworczejRow.KatalogCrLength)]
 	public String KatalogCr = "";
 	public Percent Procent = new Percent();
 	public DoubleCy Koszty50Other = new DoubleCy();

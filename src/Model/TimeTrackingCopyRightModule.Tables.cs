@@ -50,7 +50,7 @@ namespace dorbenor.timetracking.copyright.Model {
             this.CopyrightZasóbURI = creator.Read_string();
         }
         
-        [MaxLength(100)]
+        [MaxLength(TimeTrackingCrConfigRow.LinkProceduraCrLength)]
         public string LinkProceduraCr = "";
         
         public int Dzien1Blokady;
@@ -59,10 +59,10 @@ namespace dorbenor.timetracking.copyright.Model {
         
         public TypWnioskuCr TypCr;
         
-        [MaxLength(100)]
+        [MaxLength(TimeTrackingCrConfigRow.CechaFiltrujacaLength)]
         public string CechaFiltrujaca = "";
         
-        [MaxLength(255)]
+        [MaxLength(TimeTrackingCrConfigRow.CopyrightZasóbURILength)]
         public string CopyrightZasóbURI = "";
         
         public Soneta.Business.MemoText CopyrightProceduraURL;

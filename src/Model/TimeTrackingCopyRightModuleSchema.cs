@@ -313,7 +313,7 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
     [System.ComponentModel.Description("Link do procedury CR")]
     [System.ComponentModel.Category("Ogólne")]
     [Soneta.Types.Caption("Link do procedury CR")]
-    [Soneta.Types.MaxLength(100)]
+    [Soneta.Types.MaxLength(LinkProceduraCrLength)]
     public virtual string LinkProceduraCr {
       get {
         if (record == null) base.GetRecord();
@@ -322,8 +322,8 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
       set {
         TimeTrackingCrConfigSchema.LinkProceduraCrBeforeEdit?.Invoke((TimeTrackingCrConfig)this, ref value);
         if (value != null) value = value.TrimEnd();
-        if (value != null && value.Length > 100)
-          throw new Soneta.Business.ValueToLongException(this, "LinkProceduraCr", 100);
+        if (value != null && value.Length > LinkProceduraCrLength)
+          throw new Soneta.Business.ValueToLongException(this, "LinkProceduraCr", LinkProceduraCrLength);
         base.GetEdit(record == null, false);
         record.LinkProceduraCr = value;
         if (base.State != Soneta.Business.RowState.Detached)
@@ -381,7 +381,7 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
     }
 
     [Soneta.Types.Caption("Cecha filtrujaca pracowniów")]
-    [Soneta.Types.MaxLength(100)]
+    [Soneta.Types.MaxLength(CechaFiltrujacaLength)]
     public string CechaFiltrujaca {
       get {
         if (record == null) base.GetRecord();
@@ -390,8 +390,8 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
       set {
         TimeTrackingCrConfigSchema.CechaFiltrujacaBeforeEdit?.Invoke((TimeTrackingCrConfig)this, ref value);
         if (value != null) value = value.TrimEnd();
-        if (value != null && value.Length > 100)
-          throw new Soneta.Business.ValueToLongException(this, "CechaFiltrujaca", 100);
+        if (value != null && value.Length > CechaFiltrujacaLength)
+          throw new Soneta.Business.ValueToLongException(this, "CechaFiltrujaca", CechaFiltrujacaLength);
         base.GetEdit(record == null, false);
         record.CechaFiltrujaca = value;
         TimeTrackingCrConfigSchema.CechaFiltrujacaAfterEdit?.Invoke((TimeTrackingCrConfig)this);
@@ -401,7 +401,7 @@ public class WgLinkProceduraCrKey : Soneta.Business.Key<TimeTrackingCrConfig> {
     [System.ComponentModel.Description("CopyrightZasóbURI")]
     [System.ComponentModel.Category("Ogólne")]
     [Soneta.Types.Caption("CopyrightZasóbURI")]
-    [Soneta.Types.MaxLength(255)]
+    [Soneta.Types.MaxLength(CopyrightZasóbURILength)]
     public virtual string CopyrightZasóbURI {
       get {
         if (record == null) base.GetRecord();
