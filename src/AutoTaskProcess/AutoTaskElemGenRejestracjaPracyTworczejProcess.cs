@@ -31,7 +31,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
 
             string cecha = TimeTrackingCrConfig.GetTimeTrackingConfig(Session).CechaFiltrujaca;
             // Eligibility depends on the configured request type: the basic type needs 50 percent
-            // costs, the extended and flat-rate types need the filtering feature; any other type
+            // costs, the extended and files types need the filtering feature; any other type
             // skips this check.
             switch (TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr)
             {
@@ -109,7 +109,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
         private bool IsExistCr()
         {
             return TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej
-                .WgPracownikOkres[(Pracownik)ProcessObject, Miesiac.FirstDay].CreateView().Count > 0;
+                .WgPracownikOkres[ProcessObject, Miesiac.FirstDay].CreateView().Count > 0;
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
         {
             foreach (Date d in Miesiac.ToFromTo())
             {
-                if (((Pracownik)ProcessObject)[d].Etat.Okres.Contains(d))
+                if (ProcessObject[d].Etat.Okres.Contains(d))
                     return false;
             }
 
@@ -131,7 +131,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
         {
             // Uses the tax settings from the first day of the month only; changes made later in
             // the month are ignored.
-            return (decimal)((Pracownik)ProcessObject)[Miesiac.ToFromTo().From].Podatki.Koszty50Procent == decimal.Zero;
+            return (decimal)ProcessObject[Miesiac.ToFromTo().From].Podatki.Koszty50Procent == decimal.Zero;
         }
 
         private bool IsCechaCopyRight()

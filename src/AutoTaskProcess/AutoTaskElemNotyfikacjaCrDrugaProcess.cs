@@ -5,7 +5,6 @@ using Soneta.Business;
 using Soneta.Kadry;
 using Soneta.Types;
 using System.Linq;
-using static dorbenor.timetracking.copyright.Model.TimeTrackingCopyRightModule;
 
 namespace dorbenor.timetracking.copyright.AutoTaskProcess
 {
@@ -15,8 +14,8 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
     public class AutoTaskElemNotyfikacjaCrDrugaProcess<T> : AutoTaskElemProcessBase<T>
         where T : RejestracjaPracyTworczej
     {
-        public AutoTaskElemNotyfikacjaCrDrugaProcess(AutoTaskLog autoTaskLog, T pracownik, YearMonth miesiac,
-            Session session) : base(autoTaskLog, pracownik, miesiac, session)
+        public AutoTaskElemNotyfikacjaCrDrugaProcess(AutoTaskLog autoTaskLog, T wniosek, YearMonth miesiac,
+            Session session) : base(autoTaskLog, wniosek, miesiac, session)
         {
         }
 
@@ -30,28 +29,28 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
                 // Admin notifications reach the employee only for closed or rejected
                 // registrations.
                 if (row.Operator == Enums.AutoTaskOperator.Admin &&
-                    (((RejestracjaPracyTworczejRow)ProcessObject).StatusWniosku == Enums.StatusWniosku.Zamkniete ||
-                     ((RejestracjaPracyTworczejRow)ProcessObject).StatusWniosku == Enums.StatusWniosku.Odrzucone))
+                    (ProcessObject.StatusWniosku == Enums.StatusWniosku.Zamkniete ||
+                     ProcessObject.StatusWniosku == Enums.StatusWniosku.Odrzucone))
                 {
                     AddLog("", false, true);
-                    row.SendAdminEmail(ProcessObject, ((RejestracjaPracyTworczejRow)ProcessObject).Pracownik.EMAIL, "");
+                    row.SendAdminEmail(ProcessObject, ProcessObject.Pracownik.EMAIL, "");
                     AddLog(
-                        $"Wysłano maila do {((RejestracjaPracyTworczejRow)ProcessObject).Pracownik} dla: {ProcessObject} - {((RejestracjaPracyTworczejRow)ProcessObject).Numer}",
+                        $"Wysłano maila do {ProcessObject.Pracownik} dla: {ProcessObject} - {ProcessObject.Numer}",
                         false);
                 }
 
                 // Project-owner notifications go to the manager with the employee copied, for
                 // registrations awaiting approval, approved or rejected.
                 if (row.Operator == Enums.AutoTaskOperator.WlascicielProjektu &&
-                    (((RejestracjaPracyTworczejRow)ProcessObject).StatusWniosku == Enums.StatusWniosku.DoZatwierdzenia ||
-                     ((RejestracjaPracyTworczejRow)ProcessObject).StatusWniosku == Enums.StatusWniosku.Zatwierdzone ||
-                     ((RejestracjaPracyTworczejRow)ProcessObject).StatusWniosku == Enums.StatusWniosku.Odrzucone))
+                    (ProcessObject.StatusWniosku == Enums.StatusWniosku.DoZatwierdzenia ||
+                     ProcessObject.StatusWniosku == Enums.StatusWniosku.Zatwierdzone ||
+                     ProcessObject.StatusWniosku == Enums.StatusWniosku.Odrzucone))
                 {
                     AddLog("", false, true);
-                    row.SendAdminEmail(ProcessObject, ((RejestracjaPracyTworczejRow)ProcessObject).Kierownik.EMAIL,
-                        ((RejestracjaPracyTworczejRow)ProcessObject).Pracownik.EMAIL);
+                    row.SendAdminEmail(ProcessObject, ProcessObject.Kierownik.EMAIL,
+                        ProcessObject.Pracownik.EMAIL);
                     AddLog(
-                        $"Wysłano maila do {((RejestracjaPracyTworczejRow)ProcessObject).Kierownik} i w CC do {((RejestracjaPracyTworczejRow)ProcessObject).Pracownik} dla: {ProcessObject} - {((RejestracjaPracyTworczejRow)ProcessObject).Numer}",
+                        $"Wysłano maila do {ProcessObject.Kierownik} i w CC do {ProcessObject.Pracownik} dla: {ProcessObject} - {ProcessObject.Numer}",
                         false);
                 }
             }

@@ -14,7 +14,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
     public class AutoTaskElemNotyfikacjaCrPierwszaPracownikProcess<T> : AutoTaskElemProcessBase<T>
         where T : RejestracjaPracyTworczej
     {
-        public AutoTaskElemNotyfikacjaCrPierwszaPracownikProcess(AutoTaskLog autoTaskLog, T pracownik, YearMonth miesiac, Session session) : base(autoTaskLog, pracownik, miesiac, session)
+        public AutoTaskElemNotyfikacjaCrPierwszaPracownikProcess(AutoTaskLog autoTaskLog, T wniosek, YearMonth miesiac, Session session) : base(autoTaskLog, wniosek, miesiac, session)
         {
         }
 

@@ -18,7 +18,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
     public class AutoTaskElemZamykanieCrDrugieProcess<T> : AutoTaskElemProcessBase<T>
         where T : RejestracjaPracyTworczej
     {
-        public AutoTaskElemZamykanieCrDrugieProcess(AutoTaskLog autoTaskLog, T pracownik, YearMonth miesiac, Session session) : base(autoTaskLog, pracownik, miesiac, session)
+        public AutoTaskElemZamykanieCrDrugieProcess(AutoTaskLog autoTaskLog, T wniosek, YearMonth miesiac, Session session) : base(autoTaskLog, wniosek, miesiac, session)
         {
         }
 
@@ -33,8 +33,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
                 // basic or extended type has its close action run twice in this method.
                 ProcessObject.AkcjaAutomatycznieZamknij();
                 var proc = (RejestracjaPracyTworczej)ProcessObject;
-                var conf = TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr;
-                switch (conf)
+                switch (TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr)
                 {
                     // The Pliki cast fails for a record that is not RejestracjaPracyTworczejPliki;
                     // the failure is caught below, counted as an error and rolled back.

@@ -18,7 +18,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
     public class AutoTaskElemZamykanieCrPierwszeProcess<T> : AutoTaskElemProcessBase<T>
         where T : RejestracjaPracyTworczej
     {
-        public AutoTaskElemZamykanieCrPierwszeProcess(AutoTaskLog autoTaskLog, T pracownik, YearMonth miesiac, Session session) : base(autoTaskLog, pracownik, miesiac, session)
+        public AutoTaskElemZamykanieCrPierwszeProcess(AutoTaskLog autoTaskLog, T wniosek, YearMonth miesiac, Session session) : base(autoTaskLog, wniosek, miesiac, session)
         {
         }
 
@@ -30,10 +30,9 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
                 WorkflowHelper.CloseWfWorkflow(ProcessObject.WFWorkflow, TaskProgress.Finished);
 
                 var proc = (RejestracjaPracyTworczej) ProcessObject;
-                var conf = TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr;
                 // The action used depends on the configured request type; a type that is not
                 // listed throws, so the record is counted as an error and nobody is notified.
-                switch (conf)
+                switch (TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr)
                 {
                     // For Pliki the record must be RejestracjaPracyTworczejPliki; otherwise the
                     // cast throws and the record is counted as an error.
@@ -68,13 +67,13 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
         /// Casts the record to the class that matches the configured type; an unknown type gives
         /// null, and a record of a different class throws an InvalidCastException.
         /// </summary>
-        public IRow GetTypeCr(RejestracjaPracyTworczej ProcessObject)
+        public IRow GetTypeCr(RejestracjaPracyTworczej wniosek)
         {
-            switch (TimeTrackingCrConfig.GetTimeTrackingConfig(ProcessObject.Session).TypCr)
+            switch (TimeTrackingCrConfig.GetTimeTrackingConfig(wniosek.Session).TypCr)
             {
-                case TypWnioskuCr.Podstawowy: return (RejestracjaPracyTworczejPodstawowa)ProcessObject;
-                case TypWnioskuCr.Rozszerzony: return (RejestracjaPracyTworczejRozszerzona)ProcessObject;
-                case TypWnioskuCr.Pliki: return (RejestracjaPracyTworczejPliki)ProcessObject;
+                case TypWnioskuCr.Podstawowy: return (RejestracjaPracyTworczejPodstawowa)wniosek;
+                case TypWnioskuCr.Rozszerzony: return (RejestracjaPracyTworczejRozszerzona)wniosek;
+                case TypWnioskuCr.Pliki: return (RejestracjaPracyTworczejPliki)wniosek;
                 default: return null;
             }
         }

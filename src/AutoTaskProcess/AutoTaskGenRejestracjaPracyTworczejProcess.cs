@@ -26,13 +26,12 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
             // made for others.
             using (ITransaction ts = session.Logout(true))
             {
-                AutoTaskElemGenRejestracjaPracyTworczejProcess<Pracownik> at =
+                AutoTaskElemGenRejestracjaPracyTworczejProcess<Pracownik> element =
                     new AutoTaskElemGenRejestracjaPracyTworczejProcess<Pracownik>(AutoTaskLog, (Pracownik)row, Miesiac,
                         session);
-                bool r = at.Process();
                 // When the step returns false the transaction is disposed without a commit,
                 // discarding any partial changes.
-                if (r)
+                if (element.Process())
                 {
                     ts.CommitUI();
                 }

@@ -48,8 +48,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
 
             // The view is copied to a list before processing, so rows changed by processing do not
             // alter the set being walked.
-            var processObjects = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
-            ProcessObjectList = processObjects;
+            ProcessObjectList = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
         }
 
         public override string ToString()

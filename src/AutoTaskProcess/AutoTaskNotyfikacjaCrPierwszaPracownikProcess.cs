@@ -43,8 +43,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
             // Records already linked to another request are left out.
             warunek &= new FieldCondition.Null("WniosekCrPowiazany", true);
 
-            var processObjects = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
-            ProcessObjectList = processObjects;
+            ProcessObjectList = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
         }
 
         public override string ToString()

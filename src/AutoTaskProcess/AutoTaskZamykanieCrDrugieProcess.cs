@@ -46,8 +46,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
 
             // Materialised to a list so the closing of records does not change the set being
             // processed.
-            var processObjects = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
-            ProcessObjectList = processObjects;
+            ProcessObjectList = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
         }
 
         public override string ToString()

@@ -44,8 +44,7 @@ namespace dorbenor.timetracking.copyright.AutoTaskProcess
             warunek &= new FieldCondition.Null("WniosekCrPowiazany", true);
 
             // Copied to a list first so terminated rows do not alter the set being walked.
-            var processObjects = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
-            ProcessObjectList = processObjects;
+            ProcessObjectList = TimeTrackingCopyRightModule.GetInstance(Session).RejPracyTworczej.WgPracownik[warunek].CreateView().Cast<IRow>().ToList();
         }
 
         public override string ToString()

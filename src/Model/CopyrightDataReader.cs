@@ -162,11 +162,11 @@ namespace dorbenor.timetracking.copyright.Model
 
             foreach (string dateNode in dateNodes)
             {
-                var dayMonthStr = dateNode.Split('/');
+                var monthDay = dateNode.Split('/');
 
                 // The two parts of the pair are passed to Date in the order they appear in the
                 // text. The year comes from the page title.
-                Date date = new Date(year, int.Parse(dayMonthStr[0]), int.Parse(dayMonthStr[1]));
+                Date date = new Date(year, int.Parse(monthDay[0]), int.Parse(monthDay[1]));
 
                 dates.Add(date);
             }
@@ -174,13 +174,13 @@ namespace dorbenor.timetracking.copyright.Model
             return dates.ToArray();
         }
 
-        private int GetYearHtml(HtmlNode projectNode)
+        private int GetYearHtml(HtmlNode titleNode)
         {
             // The XPath starts with "//", so it searches the whole document, not only under
-            // projectNode.
-            string projName = projectNode.SelectSingleNode("//tr/td/b//text()[position()=1]").InnerText.Trim();
+            // titleNode.
+            string title = titleNode.SelectSingleNode("//tr/td/b//text()[position()=1]").InnerText.Trim();
 
-            return GetYearFromTitle(projName);
+            return GetYearFromTitle(title);
         }
 
         private int GetYearFromTitle(string title)
@@ -232,11 +232,11 @@ namespace dorbenor.timetracking.copyright.Model
 
                     if (match.Groups.Count >= 4)
                     {
-                        int day = int.Parse(match.Groups[2].Value);
-                        int month = int.Parse(match.Groups[3].Value);
+                        int month = int.Parse(match.Groups[2].Value);
+                        int day = int.Parse(match.Groups[3].Value);
 
                         //Dodanie daty do przypisania z odczytem wartości z wiersza.
-                        indexDate.Add(colIndex, new Date(year, day, month));
+                        indexDate.Add(colIndex, new Date(year, month, day));
                     }
                 }
             }

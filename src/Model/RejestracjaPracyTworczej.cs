@@ -119,8 +119,7 @@ namespace dorbenor.timetracking.copyright.Model
                 // month reads Dzien1 to Dzien30.
                 foreach (Date item in Okres.ToFromTo())
                 {
-                    int sumYear = PozycjaPracyTworczej.Sum(x => x.GetPropertyValue($"Dzien{item.Day}"));
-                    sumaGodzin += sumYear;
+                    sumaGodzin += PozycjaPracyTworczej.Sum(x => x.GetPropertyValue($"Dzien{item.Day}"));
                 }
 
                 return sumaGodzin;

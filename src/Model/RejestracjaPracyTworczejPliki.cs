@@ -113,11 +113,9 @@ namespace dorbenor.timetracking.copyright.Model
             string year = @"%year%";
             string month = @"%month%";
 
-            string umowaLink = config.CopyrightZasóbURI.Replace(pwcguid, pracownik.Features.GetString(@"DorbeNor GUID"))
+            return config.CopyrightZasóbURI.Replace(pwcguid, pracownik.Features.GetString(@"DorbeNor GUID"))
                 .Replace(year, data.Year.ToString())
                 .Replace(month, data.Month.ToString(@"00"));
-
-            return umowaLink;
         }
 
         public PracHistoria PracHist
@@ -185,10 +183,10 @@ namespace dorbenor.timetracking.copyright.Model
         /// history record is created only when the value actually changes and no record already
         /// starts on that day; otherwise the record in force that day is reused.
         /// </summary>
-        public void UpdateDanePodatkowe(bool dadanieProcentu)
+        public void UpdateDanePodatkowe(bool dodanieProcentu)
         {
             PracHistoria pracHistoria = null;
-            if (CzyRobicAktualizacje(dadanieProcentu))
+            if (CzyRobicAktualizacje(dodanieProcentu))
             {
                 // A record that merely covers the day is not reused, because editing it would
                 // change the percentage retroactively from its own start.
@@ -202,7 +200,7 @@ namespace dorbenor.timetracking.copyright.Model
                 {
                     pracHistoria = Pracownik.Historia.Update(DzienAktualizacji);
                     KadryModule.GetInstance(Session).PracHistorie.AddRow(pracHistoria);
-                    if (dadanieProcentu)
+                    if (dodanieProcentu)
                     {
                         pracHistoria.UpdateReason = $"Zmiana procentu wynagrodzenia z 0% kosztami uzyskania na {(Percent)Pracownik.Features["ProcentCopyright", Okres.ToFromTo().To]}";
                     }
@@ -216,13 +214,13 @@ namespace dorbenor.timetracking.copyright.Model
             {
                 pracHistoria = Pracownik[DzienAktualizacji];
             }
-            AktualizujDanePodatkowe(pracHistoria, dadanieProcentu);
+            AktualizujDanePodatkowe(pracHistoria, dodanieProcentu);
 
             // Later records are overwritten too; without this a change scheduled after the period
             // would restore the previous percentage.
             foreach (var item in Pracownik.Historia.Where(x => x.Aktualnosc.From > pracHistoria.Aktualnosc.From))
             {
-                AktualizujDanePodatkowe(item, dadanieProcentu);
+                AktualizujDanePodatkowe(item, dodanieProcentu);
             }
 
         }
@@ -231,15 +229,13 @@ namespace dorbenor.timetracking.copyright.Model
         /// Returns true only when the record in force on DzienAktualizacji differs from the target:
         /// the feature value as of the period end when adding, zero when resetting.
         /// </summary>
-        public bool CzyRobicAktualizacje(bool dadanieProcentu)
+        public bool CzyRobicAktualizacje(bool dodanieProcentu)
         {
             bool robicAktualizacje = false;
             var pracHistoria = Pracownik[DzienAktualizacji];
-            Percent procent;
+            Percent procent = pracHistoria.Podatki.Koszty50Procent;
 
-            procent = pracHistoria.Podatki.Koszty50Procent;
-
-            if (dadanieProcentu)
+            if (dodanieProcentu)
             {
                 // The percentage is read at the end of the period, not at the request date used by
                 // ProcentCopyright.
@@ -259,9 +255,9 @@ namespace dorbenor.timetracking.copyright.Model
             return robicAktualizacje;
         }
 
-        public void AktualizujDanePodatkowe(PracHistoria pracHistoria, bool dadanieProcentu)
+        public void AktualizujDanePodatkowe(PracHistoria pracHistoria, bool dodanieProcentu)
         {
-            if (dadanieProcentu)
+            if (dodanieProcentu)
             {
                 pracHistoria.Podatki.Koszty50Procent = (Percent)Pracownik.Features["ProcentCopyright", Okres.ToFromTo().To];
             }
@@ -275,14 +271,14 @@ namespace dorbenor.timetracking.copyright.Model
         {
             bool strukturacr = this.Session.TimeTrackingCoreConfig().StrukturaCr;
 
-            return (this as IWniosekStruktura).GetListKierownikEx(strukturacr);
+            return this.GetListKierownikEx(strukturacr);
         }
 
         public object GetListAnulowanieKierownik()
         {
             bool strukturacr = this.Session.TimeTrackingCoreConfig().StrukturaCr;
 
-            return (this as IWniosekStruktura).GetListAnulowanieKierownikEx(strukturacr);
+            return this.GetListAnulowanieKierownikEx(strukturacr);
         }
 
         public string AkceptującyName

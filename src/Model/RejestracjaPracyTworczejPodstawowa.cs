@@ -88,14 +88,14 @@ namespace dorbenor.timetracking.copyright.Model
                 rejestracjaPracyTworczejPodstawowa.StatusWniosku = StatusWniosku.Opracowanie;
             }
 
-            return (IRow)rejestracjaPracyTworczejPodstawowa;
+            return rejestracjaPracyTworczejPodstawowa;
         }
 
         public object GetListKierownik()
         {
             bool strukturacr = this.Session.TimeTrackingCoreConfig().StrukturaCr;
 
-            return (this as IWniosekStruktura).GetListKierownikEx(strukturacr);
+            return this.GetListKierownikEx(strukturacr);
         }
 
         public object GetListAnulowanieKierownik()
@@ -103,7 +103,7 @@ namespace dorbenor.timetracking.copyright.Model
 
             bool strukturacr = this.Session.TimeTrackingCoreConfig().StrukturaCr;
 
-            return (this as IWniosekStruktura).GetListAnulowanieKierownikEx(strukturacr);
+            return this.GetListAnulowanieKierownikEx(strukturacr);
         }
 
         public string AkceptującyName
@@ -140,10 +140,10 @@ namespace dorbenor.timetracking.copyright.Model
                 kalkulator.LoadOkres(Okres);
                 Time czas = Time.Zero;
                 var kodyDef = new object[] { "NDO", "ONG", "OWP", "PNDW", "WP" };
-                RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien.Pracownik.ID", Pracownik.ID);
-                rowCondition &= (RowCondition)new FieldCondition.In("Definicja.Kod", kodyDef);
-                rowCondition &= (RowCondition)new FieldCondition.LessEqual("Dzien.Data", Okres.ToFromTo().To);
-                rowCondition &= (RowCondition)new FieldCondition.GreaterEqual("Dzien.Data", Okres.ToFromTo().From);
+                RowCondition rowCondition = new FieldCondition.Equal("Dzien.Pracownik.ID", Pracownik.ID);
+                rowCondition &= new FieldCondition.In("Definicja.Kod", kodyDef);
+                rowCondition &= new FieldCondition.LessEqual("Dzien.Data", Okres.ToFromTo().To);
+                rowCondition &= new FieldCondition.GreaterEqual("Dzien.Data", Okres.ToFromTo().From);
                 foreach (StrefaPracy strefaPracy in KalendModule.GetInstance(Pracownik.Session).StrefyPracy.WgDefinicja[rowCondition])
                 {
                     string kod = strefaPracy.Definicja.Kod;

@@ -148,7 +148,7 @@ namespace dorbenor.timetracking.copyright.Model
 		public static void IsEnableCr(this OperatorWorkflow akcja, Task task)
 		{
 			// A task with no workflow cannot be assigned, so it fails at once.
-			var workflow = (WFWorkflow?)task.WFWorkflow ?? throw new NullReferenceException("Brak workflow dla Taska task");
+			var workflow = task.WFWorkflow ?? throw new NullReferenceException("Brak workflow dla Taska task");
 
 			var wniosek = workflow.WgWFWorkflow();
 			// With no linked request, the task is left exactly as it was.
@@ -295,12 +295,12 @@ namespace dorbenor.timetracking.copyright.Model
 
 			if (!isManuallyCreated)
 			{
-				var WebUser = workflow.Session.Login.WebUserInstance;
+				var webUser = workflow.Session.Login.WebUserInstance;
 
 				// A web user hosted by a Pracownik becomes the employee, looked up by the host ID.
-				if (WebUser is not null && typeof(Pracownik).IsAssignableFrom(WebUser.HostType))
+				if (webUser is not null && typeof(Pracownik).IsAssignableFrom(webUser.HostType))
 					pracownik = ((KadryModule.PracownikTable)KadryModule.GetInstance(workflow.Session).Pracownicy)[
-						WebUser.Host.ID];
+						webUser.Host.ID];
 
 				// For a non-web login this overrides the web-user result with the employee from
 				// the context.

@@ -36,9 +36,7 @@ public class PodjemijDecyzjeCrWorker
         // CommitUI is reached, so any throw discards them all.
         using (ITransaction tran = Session.Logout(true))
         {
-            var typAkcji = Parametry.TypAkcji;
-            
-            switch (typAkcji)
+            switch (Parametry.TypAkcji)
             {
                 case TypAkcji.Zaakceptuj:
                     // A request type that does not implement IWniosekAkceptacja is left untouched,

@@ -174,23 +174,20 @@ public class RejestracjaPracyTworczejPracownicyWorker
 		/// </summary>
 		public object GetListPracownicy()
         {
-	         KadryModule cursor = KadryModule.GetInstance(Context.Session);
+	         KadryModule kadry = KadryModule.GetInstance(Context.Session);
 	        if (!string.IsNullOrEmpty(TimeTrackingCrConfig.GetTimeTrackingConfig(Context.Session).CechaFiltrujaca))
 	        {
 				FieldCondition cond = new FieldCondition.Equal($"Features.{TimeTrackingCrConfig.GetTimeTrackingConfig(Context.Session).CechaFiltrujaca}", true);
-				LookupInfo.EnumerableItem xx = new LookupInfo.EnumerableItem("T", cursor.Pracownicy.WgKodu[cond], new string[1] { "Kod" })
+				return new LookupInfo.EnumerableItem("T", kadry.Pracownicy.WgKodu[cond], new[] { "Kod" })
 				{
 					ComboBox = false
 				};
-				return xx;
 			}
 
-            LookupInfo.EnumerableItem xxx = new LookupInfo.EnumerableItem("T", cursor.Pracownicy, new string[1] { "Kod" })
+            return new LookupInfo.EnumerableItem("T", kadry.Pracownicy, new[] { "Kod" })
 	        {
 		        ComboBox = false
 	        };
-
-	        return xxx;
         }
         
     }
