@@ -26,35 +26,35 @@ namespace dorbenor.timetracking.copyright.Tools
                         // would create a second job beside the old one.
                         if (ct.AutoTasks.WgSymbol["GCR"] is null)
                         {
-                            AutoTask ncr1 = new AutoTask();
-                            ct.AutoTasks.AddRow(ncr1);
+                            AutoTask autoTask = new AutoTask();
+                            ct.AutoTasks.AddRow(autoTask);
 
-                            ncr1.Symbol = "GCR";
-                            ncr1.Nazwa = "Automatyczny generowanie rejestracji pracy twórczej";
+                            autoTask.Symbol = "GCR";
+                            autoTask.Nazwa = "Automatyczny generowanie rejestracji pracy twórczej";
                             // Number pattern built from the definition symbol, a four-digit year
                             // and a two-digit month, so numbering restarts under a new prefix each
                             // month.
-                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
-                            ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej;
-                            ncr1.AdresEmailAdministrator = "administrator@company.example";
-                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            autoTask.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            autoTask.Numeracja.PodczasZapisu = true;
+                            autoTask.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej;
+                            autoTask.AdresEmailAdministrator = "administrator@company.example";
+                            autoTask.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
                             // Objects are processed in batches of 100 per job run.
-                            ncr1.PodzialPaczki = 100;
+                            autoTask.PodzialPaczki = 100;
                             // The job row is committed before its notification is built, because
                             // the notification is constructed from this job.
                             ts.Commit();
 
-                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
-                            ct.AutoTaskPowiadom.AddRow(ncr1p);
-                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
+                            var powiadomienie = new AutoTaskPowiadomienie(autoTask);
+                            ct.AutoTaskPowiadom.AddRow(powiadomienie);
+                            powiadomienie.Operator = Enums.AutoTaskOperator.Informacja;
                             // The summary notification is sent on the first day of each month at
                             // the configured hour.
-                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
-                            ncr1p.Temat = "Automatyczny generowanie rejestracji pracy twórczej";
+                            powiadomienie.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            powiadomienie.Temat = "Automatyczny generowanie rejestracji pracy twórczej";
                             // The placeholders in braces are filled from the job log of each run:
                             // date, time, status and the processed, correct and error counts.
-                            ncr1p.Tresc =
+                            powiadomienie.Tresc =
                                 @"<P>Informacja o zadaniu automatycznym - Automatyczny generowanie rejestracji pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             // A second commit is needed to store the notification row added after
                             // the first commit.
@@ -66,100 +66,100 @@ namespace dorbenor.timetracking.copyright.Tools
                         // name, type and subject differ.
                         if (ct.AutoTasks.WgSymbol["NCR1"] is null)
                         {
-                            AutoTask ncr1 = new AutoTask();
-                            ct.AutoTasks.AddRow(ncr1);
+                            AutoTask autoTask = new AutoTask();
+                            ct.AutoTasks.AddRow(autoTask);
 
-                            ncr1.Symbol = "NCR1";
-                            ncr1.Nazwa = "Automatyczna pierwsza notyfikacja pracy twórczej";
-                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
-                            ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_NotyfikacjaPierwszaPracownik;
-                            ncr1.AdresEmailAdministrator = "administrator@company.example";
-                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
-                            ncr1.PodzialPaczki = 100;
+                            autoTask.Symbol = "NCR1";
+                            autoTask.Nazwa = "Automatyczna pierwsza notyfikacja pracy twórczej";
+                            autoTask.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            autoTask.Numeracja.PodczasZapisu = true;
+                            autoTask.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_NotyfikacjaPierwszaPracownik;
+                            autoTask.AdresEmailAdministrator = "administrator@company.example";
+                            autoTask.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            autoTask.PodzialPaczki = 100;
                             ts.Commit();
 
-                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
-                            ct.AutoTaskPowiadom.AddRow(ncr1p);
-                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
-                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
-                            ncr1p.Temat = "Automatyczna pierwsza notyfikacja procesów pracy twórczej";
-                            ncr1p.Tresc =
+                            var powiadomienie = new AutoTaskPowiadomienie(autoTask);
+                            ct.AutoTaskPowiadom.AddRow(powiadomienie);
+                            powiadomienie.Operator = Enums.AutoTaskOperator.Informacja;
+                            powiadomienie.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            powiadomienie.Temat = "Automatyczna pierwsza notyfikacja procesów pracy twórczej";
+                            powiadomienie.Tresc =
                                 @"<P>Informacja o zadaniu automatycznym - Automatyczna pierwsza notyfikacja pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             ts.Commit();
                         }
 
                         if (ct.AutoTasks.WgSymbol["ZCR1"] is null)
                         {
-                            AutoTask ncr1 = new AutoTask();
-                            ct.AutoTasks.AddRow(ncr1);
+                            AutoTask autoTask = new AutoTask();
+                            ct.AutoTasks.AddRow(autoTask);
 
-                            ncr1.Symbol = "ZCR1";
-                            ncr1.Nazwa = "Automatyczne pierwsze zamykanie procesów pracy twórczej";
-                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
-                            ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_ZamykaniePierwszaEtap;
-                            ncr1.AdresEmailAdministrator = "administrator@company.example";
-                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
-                            ncr1.PodzialPaczki = 100;
+                            autoTask.Symbol = "ZCR1";
+                            autoTask.Nazwa = "Automatyczne pierwsze zamykanie procesów pracy twórczej";
+                            autoTask.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            autoTask.Numeracja.PodczasZapisu = true;
+                            autoTask.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_ZamykaniePierwszaEtap;
+                            autoTask.AdresEmailAdministrator = "administrator@company.example";
+                            autoTask.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            autoTask.PodzialPaczki = 100;
                             ts.Commit();
 
-                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
-                            ct.AutoTaskPowiadom.AddRow(ncr1p);
-                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
-                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
-                            ncr1p.Temat = "Automatyczne pierwsze zamykanie procesów pracy twórczej";
-                            ncr1p.Tresc =
+                            var powiadomienie = new AutoTaskPowiadomienie(autoTask);
+                            ct.AutoTaskPowiadom.AddRow(powiadomienie);
+                            powiadomienie.Operator = Enums.AutoTaskOperator.Informacja;
+                            powiadomienie.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            powiadomienie.Temat = "Automatyczne pierwsze zamykanie procesów pracy twórczej";
+                            powiadomienie.Tresc =
                                 @"<P>Informacja o zadaniu automatycznym - Automatyczne pierwsze zamykanie procesów pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             ts.Commit();
                         }
 
                         if (ct.AutoTasks.WgSymbol["NCR2"] is null)
                         {
-                            AutoTask ncr1 = new AutoTask();
-                            ct.AutoTasks.AddRow(ncr1);
+                            AutoTask autoTask = new AutoTask();
+                            ct.AutoTasks.AddRow(autoTask);
 
-                            ncr1.Symbol = "NCR2";
-                            ncr1.Nazwa = "Automatyczne druga notyfikacja procesów pracy twórczej";
-                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
-                            ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_NotyfikacjaDrugaPracownik;
-                            ncr1.AdresEmailAdministrator = "administrator@company.example";
-                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
-                            ncr1.PodzialPaczki = 100;
+                            autoTask.Symbol = "NCR2";
+                            autoTask.Nazwa = "Automatyczne druga notyfikacja procesów pracy twórczej";
+                            autoTask.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            autoTask.Numeracja.PodczasZapisu = true;
+                            autoTask.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_NotyfikacjaDrugaPracownik;
+                            autoTask.AdresEmailAdministrator = "administrator@company.example";
+                            autoTask.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            autoTask.PodzialPaczki = 100;
                             ts.Commit();
 
-                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
-                            ct.AutoTaskPowiadom.AddRow(ncr1p);
-                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
-                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
-                            ncr1p.Temat = "Automatyczne druga notyfikacja procesów pracy twórczej";
-                            ncr1p.Tresc =
+                            var powiadomienie = new AutoTaskPowiadomienie(autoTask);
+                            ct.AutoTaskPowiadom.AddRow(powiadomienie);
+                            powiadomienie.Operator = Enums.AutoTaskOperator.Informacja;
+                            powiadomienie.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            powiadomienie.Temat = "Automatyczne druga notyfikacja procesów pracy twórczej";
+                            powiadomienie.Tresc =
                                 @"<P>Informacja o zadaniu automatycznym - Automatyczne druga notyfikacja procesów pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             ts.Commit();
                         }
 
                         if (ct.AutoTasks.WgSymbol["ZCR2"] is null)
                         {
-                            AutoTask ncr1 = new AutoTask();
-                            ct.AutoTasks.AddRow(ncr1);
+                            AutoTask autoTask = new AutoTask();
+                            ct.AutoTasks.AddRow(autoTask);
 
-                            ncr1.Symbol = "ZCR2";
-                            ncr1.Nazwa = "Automatyczne drugie zamykanie procesów pracy twórczej";
-                            ncr1.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
-                            ncr1.Numeracja.PodczasZapisu = true;
-                            ncr1.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_ZamykaDrugaEtap;
-                            ncr1.AdresEmailAdministrator = "administrator@company.example";
-                            ncr1.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
-                            ncr1.PodzialPaczki = 100;
+                            autoTask.Symbol = "ZCR2";
+                            autoTask.Nazwa = "Automatyczne drugie zamykanie procesów pracy twórczej";
+                            autoTask.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
+                            autoTask.Numeracja.PodczasZapisu = true;
+                            autoTask.TypZadania = Enums.AutoTaskType.AutoRejestracjaPracyTworczej_ZamykaDrugaEtap;
+                            autoTask.AdresEmailAdministrator = "administrator@company.example";
+                            autoTask.TypAkceptacji = Enums.TypAkceptacji.Aprobowane;
+                            autoTask.PodzialPaczki = 100;
                             ts.Commit();
 
-                            var ncr1p = new AutoTaskPowiadomienie(ncr1);
-                            ct.AutoTaskPowiadom.AddRow(ncr1p);
-                            ncr1p.Operator = Enums.AutoTaskOperator.Informacja;
-                            ncr1p.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
-                            ncr1p.Temat = "Automatyczne drugie zamykanie procesów pracy twórczej";
-                            ncr1p.Tresc =
+                            var powiadomienie = new AutoTaskPowiadomienie(autoTask);
+                            ct.AutoTaskPowiadom.AddRow(powiadomienie);
+                            powiadomienie.Operator = Enums.AutoTaskOperator.Informacja;
+                            powiadomienie.Krok = Enums.AutoTaskKtoki.WPierwszymDniuMiesiacaOPodanejGodzinie;
+                            powiadomienie.Temat = "Automatyczne drugie zamykanie procesów pracy twórczej";
+                            powiadomienie.Tresc =
                                 @"<P>Informacja o zadaniu automatycznym - Automatyczne drugie zamykanie procesów pracy twórczej {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             ts.Commit();
                         }

@@ -17,11 +17,11 @@ public class BlokadaDoAkceptacjiCr : RowVerifier<RejestracjaPracyTworczej>
     public BlokadaDoAkceptacjiCr(RejestracjaPracyTworczej row) : base(row)
     {
     }
-    public override string Description => GetKomuikat();
+    public override string Description => GetKomunikat();
 
     private string Komunikat { get; set; }
 
-    private string GetKomuikat()
+    private string GetKomunikat()
     {
         return Komunikat;
     }

@@ -16,11 +16,11 @@ public class BlokadaZaakceptujCr : RowVerifier<RejestracjaPracyTworczej>
     public BlokadaZaakceptujCr(RejestracjaPracyTworczej row) : base(row)
     {
     }
-    public override string Description => GetKomuikat();
+    public override string Description => GetKomunikat();
 
     private string Komunikat { get; set; }
 
-    private string GetKomuikat()
+    private string GetKomunikat()
     {
         return Komunikat;
     }

@@ -16,10 +16,10 @@ namespace dorbenor.timetracking.copyright.Weryfikatory
             
         }
 
-        public override string Description => GetKomuikat();
+        public override string Description => GetKomunikat();
 
         private string Komunikat { get; set; }
-        private string GetKomuikat()
+        private string GetKomunikat()
         {
             return Komunikat;
         }
