@@ -9,7 +9,7 @@ namespace dorbenor.timetracking.copyright.Weryfikatory
     /// <summary>
     /// Fails when this position has hours on a day covered by a full-day absence of the employee.
     /// </summary>
-    public class SprawdzNieobecnoscNaDzienVerifier : RowVerifier<Model.PozycjaPracyTworczej>
+    public class SprawdzNieobecnoscNaDzienVerifier : RowVerifier<PozycjaPracyTworczej>
     {
         public SprawdzNieobecnoscNaDzienVerifier(PozycjaPracyTworczej row) : base(row)
         {

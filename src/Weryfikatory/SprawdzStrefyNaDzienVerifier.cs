@@ -10,7 +10,7 @@ namespace dorbenor.timetracking.copyright.Weryfikatory
     /// <summary>
     /// Fails when this position has hours on a day the employee takes as overtime compensation.
     /// </summary>
-    public class SprawdzStrefyNaDzienVerifier : RowVerifier<Model.PozycjaPracyTworczej>
+    public class SprawdzStrefyNaDzienVerifier : RowVerifier<PozycjaPracyTworczej>
     {        
         public SprawdzStrefyNaDzienVerifier(PozycjaPracyTworczej row) : base(row)
         {

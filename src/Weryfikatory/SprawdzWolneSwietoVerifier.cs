@@ -8,7 +8,7 @@ namespace dorbenor.timetracking.copyright.Weryfikatory
     /// Fails when this position has positive hours on a day whose calendar type is not a working
     /// day.
     /// </summary>
-    public class SprawdzWolneSwietoVerifier : RowVerifier<Model.PozycjaPracyTworczej>
+    public class SprawdzWolneSwietoVerifier : RowVerifier<PozycjaPracyTworczej>
     {
         public SprawdzWolneSwietoVerifier(PozycjaPracyTworczej row) : base(row)
         {
